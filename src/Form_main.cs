@@ -2378,9 +2378,8 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Boot type 2 sets up the kernel file and then the DSP file, but only the DSP setup
-               /// result is returned; a kernel setup failure is not reported. Unknown boot types
-               /// return -1.
+               /// Boot type 2 sets up the kernel file and then the DSP file; a failure of either is
+               /// returned. Unknown boot types return -1.
                /// </summary>
                public int SetupBootFile()
                {
@@ -2394,8 +2393,8 @@ namespace usbtool
                              result = this.SetupFile(this.comboBox_FirmwaveProgramming, 1);
                              break;
                       case 2:
-                             this.SetupFile(this.comboBox_Kernel, 2);
-                             result = this.SetupFile(this.comboBox_DSP, 3);
+                             result = this.SetupFile(this.comboBox_Kernel, 2);
+                             result |= this.SetupFile(this.comboBox_DSP, 3);
                              break;
                       default:
                              result = -1;
@@ -3549,9 +3548,8 @@ namespace usbtool
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    // Each device overwrites num, so only the last valid device's
-                                    // test result decides the state.
-                                    num = usbtool.Module1.BRALANIA_Test_Memory(i, startAddress, endAddress, count, pattern, increment);
+                                    // Any device's failure makes the state failed.
+                                    num |= usbtool.Module1.BRALANIA_Test_Memory(i, startAddress, endAddress, count, pattern, increment);
                              }
                       }
                       this.EndMemTest();
@@ -3576,15 +3574,14 @@ namespace usbtool
                       this.SetState(5);
                       this.reinit_thread.Start();
                       int num = 0;
-                      // Up to 32 device slots are tried. Only the last valid device's result
-                      // decides the overall state, so an earlier failure can be hidden by a later
-                      // success.
+                      // Up to 32 device slots are tried. A failure on any device makes the overall
+                      // state failed.
                       for (int i = 0; i < 32; i++)
                       {
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    num = this.Upload();
+                                    num |= this.Upload();
                              }
                       }
                       // The button is re-enabled before the final state is set, so a new click can
@@ -3610,8 +3607,8 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Same sequence as UploadProcess, but for writing MAC addresses. Only the last
-               /// valid device's result sets the state.
+               /// Same sequence as UploadProcess, but for writing MAC addresses. A failure on any
+               /// device sets the failed state.
                /// </summary>
                public void WriteMACProcess()
                {
@@ -3624,7 +3621,7 @@ namespace usbtool
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    num = this.WriteMAC();
+                                    num |= this.WriteMAC();
                              }
                       }
                       this.EndWriteMAC();
@@ -3659,7 +3656,7 @@ namespace usbtool
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    num = this.ReadMAC();
+                                    num |= this.ReadMAC();
                              }
                       }
                       this.EndReadMAC();
