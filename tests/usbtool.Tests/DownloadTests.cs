@@ -1,0 +1,77 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace usbtool.Tests
+{
+	public class DownloadTests : Ui
+	{
+		[Fact]
+		public void ConnectLightsEveryBoardAndFailsWithNone()
+		{
+			Devices(2);
+			Open();
+			Call("button_Connect_Click");
+			Assert.Equal(1, Form.GetState());
+			Form_Led led = Get<Form_Led>("m_dlgLed");
+			Assert.True(led.Visible);
+			Assert.Equal(2, led.Controls.Count);
+			Devices(0);
+			Assert.Equal(-1, Form.ReConnect());
+			Assert.Equal(0, Form.GetState());
+		}
+
+		[Fact]
+		public void FirmwareProgrammingDownloadsToEveryBoardAndMovesTheSerialOn()
+		{
+			Devices(2);
+			Open();
+			string file = NewFile("fw.elf", 200000);
+			Form.SetFirmwaveProgrammingPath(file);
+			Module1.serial_number = 7;
+			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("Device 1: 200000 bytes of firmware", Status);
+			Assert.Equal(200000, Get<ProgressBar>("progressBar1").Value);
+			Assert.Equal("9", Text("textBox_SerialNumber"));
+			Assert.Equal(System.Drawing.Color.LimeGreen, Get<Form_Led>("m_dlgLed").Controls[1].BackColor);
+		}
+
+		[Fact]
+		public void VerifyShowsTheResultAndFailsWhenTheBoardDiffers()
+		{
+			Open();
+			Form.SetFirmwaveProgrammingPath(NewFile("fw.bin", 1000));
+			Form.SetCheckFW(1);
+			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
+			Wait(() => Boxes.Count == 1);
+			Assert.Contains("verify ok", Boxes[0]);
+			Form.SetFirmwaveProgrammingPath(NewFile("big.bin", 0x100000 + 16));
+			Assert.Equal(2, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("verify failed at byte 1048576", Status);
+		}
+
+		[Fact]
+		public void KernelWithDSPImagesDownloadsBothAndNeedsTheKernelFile()
+		{
+			Open();
+			Form.SetKernelPath(NewFile("kernel.bin", 5000));
+			Directory.CreateDirectory(Path.Combine(Dir, "dsp"));
+			NewFile(Path.Combine("dsp", "a.bin"), 300);
+			Form.SetDSPPath(Path.Combine(Dir, "dsp"));
+			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("5000 bytes of kernel", Status);
+			Assert.Contains("300 bytes of DSP", Status);
+			Form.SetKernelPath(Path.Combine(Dir, "none.bin"));
+			Assert.Equal(2, Run("button_DownLoad_Click", "button_DownLoad"));
+		}
+
+		[Fact]
+		public void AMissingFileStopsTheDownload()
+		{
+			Open();
+			Form.SetBootLoaderPath(Path.Combine(Dir, "none.bin"));
+			Assert.Equal(2, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("none.bin", Status);
+		}
+	}
+}
