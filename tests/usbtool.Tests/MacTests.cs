@@ -1,0 +1,39 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace usbtool.Tests
+{
+	public class MacTests : Ui
+	{
+		[Fact]
+		public void SetFromFileGivesEachBoardTheNextLineAndGetReadsThemBack()
+		{
+			Devices(2);
+			Open();
+			string file = Path.Combine(Dir, "mac.txt");
+			File.WriteAllLines(file, new[] { "00:11:22:33:44:01", "00:11:22:33:44:02", "00:11:22:33:44:03" });
+			Form.SetWriteWithEthernet(1);
+			SetText("textBox_Ethernet_File", file);
+			Get<RadioButton>("radioButton_Ethernet_File").Checked = true;
+			Call("button_Ethernet_Click");
+			Assert.Equal(1, Run("button_Set_Click", "button_Set"));
+			Assert.Equal(3, Form.GetNumericUpDown(Get<NumericUpDown>("numericUpDown_Ethernet")));
+			Assert.Equal("00:11:22:33:44:03", Text("textBox_Ethernet_Input"));
+			Assert.Equal(1, Run("button_Get_Click", "button_Get"));
+			Assert.Contains("Device 0: Ethernet MAC 00:11:22:33:44:01", Status);
+			Assert.Contains("Device 1: Ethernet MAC 00:11:22:33:44:02", Status);
+			Assert.Equal("00:11:22:33:44:02", Text("textBox_Ethernet_Input"));
+		}
+
+		[Fact]
+		public void AMalformedMACFails()
+		{
+			Open();
+			Form.SetWriteWithWIFI(1);
+			SetText("textBox_WIFI_Input", "00:11:22:33:44");
+			Assert.Equal(2, Run("button_Set_Click", "button_Set"));
+			Assert.Contains("\"00:11:22:33:44\" is not a WIFI MAC address", Status);
+		}
+	}
+}
