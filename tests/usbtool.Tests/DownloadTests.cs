@@ -29,7 +29,9 @@ namespace usbtool.Tests
 			string file = NewFile("fw.elf", 200000);
 			Form.SetFirmwaveProgrammingPath(file);
 			Module1.serial_number = 7;
+			Form.SetPreDownload(true);
 			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("Device 1: 8 pre-download words written", Status);
 			Assert.Contains("Device 1: 200000 bytes of firmware", Status);
 			Assert.Equal(200000, Get<ProgressBar>("progressBar1").Value);
 			Assert.Equal("9", Text("textBox_SerialNumber"));
