@@ -33,5 +33,29 @@ namespace usbtool.Tests
 			Assert.Equal(0, light);
 			Assert.True(File.Exists(Ini));
 		}
+
+		[Fact]
+		public void MainWithAnElfPathDownloadsItByFirmwareProgramming()
+		{
+			string file = NewFile("auto.elf", 5000);
+			int state = 0;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form = Application.OpenForms.OfType<Form_main>().Single();
+				if (Get<Button>("button_DownLoad").Enabled && (Form.GetState() == 1 || Form.GetState() == 2))
+				{
+					timer.Stop();
+					state = Form.GetState();
+					Form.Close();
+				}
+			};
+			timer.Start();
+			Module1.Main(new[] { file });
+			Module1.auto_download_flag = false;
+			Assert.Equal(1, state);
+			Assert.Contains("BootType=1", File.ReadAllText(Ini));
+			Assert.Contains("0=" + file, File.ReadAllText(Ini));
+		}
 	}
 }
