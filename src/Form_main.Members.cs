@@ -464,7 +464,7 @@ namespace usbtool
                }
 
                /// <summary>
-               /// The five path lists, each in its own section.
+               /// The five path lists, each in its own section; loading replaces what a list holds.
                /// </summary>
                private unsafe void UpdateRegistryCombos(int isSave)
                {
@@ -472,6 +472,11 @@ namespace usbtool
                       string[] array2 = new string[]{ "BootLoader", "FirmwaveProgramming", "Kernel", "DSP", "FWSAVE" };
                       for (int i = 0; i < array.Length; i++)
                       {
+                             // UpdateRegistryCombo appends what it loads, so a load starts from an empty list.
+                             if (isSave == 0)
+                             {
+                                    array[i].Items.Clear();
+                             }
                              IntPtr intPtr = Marshal.StringToHGlobalAnsi(array2[i]);
                              this.UpdateRegistryCombo(isSave, array[i], (sbyte*)(void*)intPtr);
                              Marshal.FreeHGlobal(intPtr);
@@ -515,11 +520,6 @@ namespace usbtool
                       }
                       else
                       {
-                             this.comboBox_BootLoader.Items.Clear();
-                             this.comboBox_FirmwaveProgramming.Items.Clear();
-                             this.comboBox_Kernel.Items.Clear();
-                             this.comboBox_DSP.Items.Clear();
-                             this.comboBox_FWSAVE.Items.Clear();
                              this.UpdateRegistryCombos(0);
                       }
                }
