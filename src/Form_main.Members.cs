@@ -123,8 +123,9 @@ namespace usbtool
 
                /// <summary>
                /// Hands the combo's path (a folder for type 3, the DSP images) to the library and
-               /// moves it to the top of the list. A missing path gives a message and -1; type 3
-               /// while DSP download is off has nothing to set up.
+               /// moves it to the top of the list. A missing path gives a message and -1 (the
+               /// Firmware Saving file need not exist yet); type 3 while DSP download is off has
+               /// nothing to set up.
                /// </summary>
                public unsafe int SetupFile(ComboBox combo, int file_type)
                {
@@ -142,7 +143,7 @@ namespace usbtool
                              return 0;
                       }
                       string text = combo.Text;
-                      if (file_type == 3 ? !Directory.Exists(text) : !File.Exists(text))
+                      if (combo == this.comboBox_FWSAVE ? text == "" : file_type == 3 ? !Directory.Exists(text) : !File.Exists(text))
                       {
                              this.AddMsgMethod("Cannot find \"" + text + "\"\r\n");
                              return -1;
@@ -263,11 +264,11 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Writes each MAC whose switch is on to the bound device; returns non-zero if one failed.
+               /// Writes each MAC whose switch is on to the device bound to this thread; returns non-zero if one failed.
                /// </summary>
                public int WriteMAC()
                {
-                      int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_Bind_Task();
+                      int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_First_Index();
                       int num = 0;
                       if (this.GetWriteWithEthernet() != 0)
                       {
@@ -302,7 +303,7 @@ namespace usbtool
 
                public int ReadMAC()
                {
-                      int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_Bind_Task();
+                      int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_First_Index();
                       return this.ReadMACAddress(dev, 0, "Ethernet", this.textBox_Ethernet_Input) | this.ReadMACAddress(dev, 1, "WIFI", this.textBox_WIFI_Input) | this.ReadMACAddress(dev, 2, "USB Ethernet", this.textBox_USBEthernet_Input);
                }
 

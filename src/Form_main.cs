@@ -3482,7 +3482,7 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Saves data from the first valid device, not the one bound by the caller's loop.
+               /// Saves data from the device bound to the calling thread by the caller's loop.
                /// Returns a negative index when no device is present. It returns the boot-loader
                /// step's result if that step fails.
                /// </summary>
@@ -3503,10 +3503,10 @@ namespace usbtool
                              {
                                     if (uploadType == 1)
                                     {
-                                           // SetupBootFile works from the current boot type, not
-                                           // the upload type. A failure there skips the save and
-                                           // is returned.
-                                           num = this.SetupBootFile();
+                                           // The Firmware Saving path goes to the library as the
+                                           // firmware file. A failure there skips the save and is
+                                           // returned.
+                                           num = this.SetupFile(this.comboBox_FWSAVE, 1);
                                            if (num == 0)
                                            {
                                                   num = usbtool.Module1.BRALANIA_Save_Kernel(result);

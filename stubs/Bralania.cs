@@ -53,7 +53,6 @@ namespace usbtool
                private static uint dram_set;
                private static uint pll_set;
                private static string[] files = new string[4];
-               private static int current_boot_type;
                private static byte[] uuid_text;
                private static IntPtr sernum_text;
                private static IntPtr version_type = Marshal.StringToHGlobalAnsi("Partition Table");
@@ -187,19 +186,17 @@ namespace usbtool
                       return 0;
                }
 
-               public static int BRALANIA_USB_Dev_Get_Bind_Task()
-               {
-                      return bound_device;
-               }
-
                public static int BRALANIA_USB_Dev_Get_InitDram(int dev)
                {
                       return 0;
                }
 
+               /// <summary>
+               /// The board bound to the calling thread, -1 when it is not attached.
+               /// </summary>
                public static int BRALANIA_USB_Dev_Get_First_Index()
                {
-                      return attached > 0 ? 0 : -1;
+                      return BRALANIA_USB_Dev_Valid(bound_device) != 0 ? bound_device : -1;
                }
 
                /// <summary>
@@ -219,10 +216,6 @@ namespace usbtool
                public static int BRALANIA_Set_File(int type, sbyte* path)
                {
                       files[type] = new string(path);
-                      if (type < 3)
-                      {
-                             current_boot_type = type;
-                      }
                       return 0;
                }
 
@@ -368,18 +361,19 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Writes the board's image of the current boot type to that type's file.
+               /// Writes the board's firmware image to the firmware file, which Upload sets to the
+               /// Firmware Saving path.
                /// </summary>
                public static int BRALANIA_Save_Kernel(int dev)
                {
-                      byte[] image = boards[dev].Images[current_boot_type];
+                      byte[] image = boards[dev].Images[1];
                       if (image == null)
                       {
-                             Message("Device " + dev + ": no " + image_names[current_boot_type] + " on the board");
+                             Message("Device " + dev + ": no " + image_names[1] + " on the board");
                              return -1;
                       }
-                      File.WriteAllBytes(files[current_boot_type], image);
-                      Message("Device " + dev + ": " + image.Length + " bytes of " + image_names[current_boot_type] + " saved to " + files[current_boot_type]);
+                      File.WriteAllBytes(files[1], image);
+                      Message("Device " + dev + ": " + image.Length + " bytes of " + image_names[1] + " saved to " + files[1]);
                       return 0;
                }
 

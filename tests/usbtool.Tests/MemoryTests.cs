@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace usbtool.Tests
@@ -52,33 +53,42 @@ namespace usbtool.Tests
 	public class UploadTests : Ui
 	{
 		[Fact]
-		public void PartitionTableShowsTheVersionBox()
+		public void PartitionTableIsReadFromEveryBoard()
 		{
+			Devices(2);
 			Open();
 			Form.SetFirmwaveProgrammingPath(NewFile("fw.bin", 4096));
 			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
 			Form.SetUploadType(0);
 			Assert.Equal(1, Run("button_Upload_Click", "button_Upload"));
-			Wait(() => Boxes.Count == 1);
-			Assert.StartsWith("Partition Table: Firmware: 4096 bytes", Boxes[0]);
-			Assert.Contains("firmware: 4096 bytes", Status);
+			Wait(() => Boxes.Count == 2);
+			Assert.StartsWith("Partition Table: Firmware: 4096 bytes", Boxes[1]);
+			Assert.Contains("Device 0: partition table", Status);
+			Assert.Contains("Device 1: partition table", Status);
 		}
 
 		[Fact]
-		public void FirmwareSavingWritesTheBoardsImageBack()
+		public void FirmwareSavingWritesEveryBoardsImageToItsOwnPath()
 		{
+			Devices(2);
 			Open();
 			string file = NewFile("fw.bin", 70000);
 			byte[] downloaded = File.ReadAllBytes(file);
 			Form.SetFirmwaveProgrammingPath(file);
 			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
 			File.WriteAllBytes(file, new byte[10]);
+			string saved = Path.Combine(Dir, "saved.bin");
+			SetText("comboBox_FWSAVE", saved);
 			Form.SetUploadType(1);
 			Assert.Equal(1, Run("button_Upload_Click", "button_Upload"));
-			Assert.True(downloaded.SequenceEqual(File.ReadAllBytes(file)));
-			Form.SetKernelPath(Path.Combine(Dir, "none.bin"));
+			Assert.True(downloaded.SequenceEqual(File.ReadAllBytes(saved)));
+			Assert.Equal(10, File.ReadAllBytes(file).Length);
+			Assert.Contains("Device 0: 70000 bytes of firmware saved to " + saved, Status);
+			Assert.Contains("Device 1: 70000 bytes of firmware saved to " + saved, Status);
+			Assert.Equal(saved, Get<ComboBox>("comboBox_FWSAVE").Items[0]);
+			SetText("comboBox_FWSAVE", "");
 			Assert.Equal(2, Run("button_Upload_Click", "button_Upload"));
-			Assert.Contains("none.bin", Status);
+			Assert.Contains("Cannot find \"\"", Status);
 		}
 	}
 }
