@@ -287,7 +287,7 @@ namespace usbtool
 
                /// <summary>
                /// In File mode a written MAC moves the spinner one line on, so the next device gets
-               /// the next line of the file.
+               /// the next line of the file; after the last line the input box is cleared.
                /// </summary>
                private unsafe int WriteMACAddress(int dev, int kind, TextBox input, RadioButton file, NumericUpDown updown)
                {
@@ -296,7 +296,15 @@ namespace usbtool
                       Marshal.FreeHGlobal(intPtr);
                       if (num == 0 && file.Checked)
                       {
-                             this.SetNumericUpDown(updown, this.GetNumericUpDown(updown) + 1);
+                             int line = this.GetNumericUpDown(updown);
+                             if (line < updown.Maximum)
+                             {
+                                    this.SetNumericUpDown(updown, line + 1);
+                             }
+                             else
+                             {
+                                    this.SetTextBox(input, "");
+                             }
                       }
                       return num;
                }

@@ -1796,6 +1796,7 @@ namespace usbtool
                       this.button_USBEthernet.TabIndex = 21;
                       this.button_USBEthernet.Text = "Choose";
                       this.button_USBEthernet.UseVisualStyleBackColor = true;
+                      this.button_USBEthernet.Click += new EventHandler(this.button_USBEthernet_Click);
                       Point location125 = new Point(370, 14);
                       this.numericUpDown_USBEthernet.Location = location125;
                       this.numericUpDown_USBEthernet.Name = "numericUpDown_USBEthernet";
@@ -4262,6 +4263,12 @@ namespace usbtool
                {
                       this.SetupText(this.textBox_WIFI_File);
                       this.SetMacFile(this.textBox_WIFI_File, this.numericUpDown_WIFI, this.textBox_WIFI_Input);
+               }
+
+               private void button_USBEthernet_Click(object sender, EventArgs e)
+               {
+                      this.SetupText(this.textBox_USBEthernet_File);
+                      this.SetMacFile(this.textBox_USBEthernet_File, this.numericUpDown_USBEthernet, this.textBox_USBEthernet_Input);
                }
 
                private void numericUpDown_Ethernet_ValueChanged(object sender, EventArgs e)

@@ -7,23 +7,25 @@ namespace usbtool.Tests
 	public class MacTests : Ui
 	{
 		[Fact]
-		public void SetFromFileGivesEachBoardTheNextLineAndGetReadsThemBack()
+		public void SetFromFileGivesEachBoardTheNextLineUntilTheFileRunsOut()
 		{
 			Devices(2);
 			Open();
 			string file = Path.Combine(Dir, "mac.txt");
 			File.WriteAllLines(file, new[] { "00:11:22:33:44:01", "00:11:22:33:44:02", "00:11:22:33:44:03" });
-			Form.SetWriteWithEthernet(1);
-			SetText("textBox_Ethernet_File", file);
-			Get<RadioButton>("radioButton_Ethernet_File").Checked = true;
-			Call("button_Ethernet_Click");
+			Form.SetWriteWithUSBEthernet(1);
+			SetText("textBox_USBEthernet_File", file);
+			Get<RadioButton>("radioButton_USBEthernet_File").Checked = true;
+			Call("button_USBEthernet_Click");
+			Assert.Equal("00:11:22:33:44:01", Text("textBox_USBEthernet_Input"));
 			Assert.Equal(1, Run("button_Set_Click", "button_Set"));
-			Assert.Equal(3, Form.GetNumericUpDown(Get<NumericUpDown>("numericUpDown_Ethernet")));
-			Assert.Equal("00:11:22:33:44:03", Text("textBox_Ethernet_Input"));
+			Assert.Equal(3, Form.GetNumericUpDown(Get<NumericUpDown>("numericUpDown_USBEthernet")));
+			Assert.Equal("00:11:22:33:44:03", Text("textBox_USBEthernet_Input"));
+			Assert.Equal(2, Run("button_Set_Click", "button_Set"));
+			Assert.Contains("Device 1: \"\" is not a USB Ethernet MAC address", Status);
 			Assert.Equal(1, Run("button_Get_Click", "button_Get"));
-			Assert.Contains("Device 0: Ethernet MAC 00:11:22:33:44:01", Status);
-			Assert.Contains("Device 1: Ethernet MAC 00:11:22:33:44:02", Status);
-			Assert.Equal("00:11:22:33:44:02", Text("textBox_Ethernet_Input"));
+			Assert.Contains("Device 0: USB Ethernet MAC 00:11:22:33:44:03", Status);
+			Assert.Contains("Device 1: USB Ethernet MAC 00:11:22:33:44:02", Status);
 		}
 
 		[Fact]
