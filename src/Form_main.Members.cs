@@ -468,7 +468,7 @@ namespace usbtool
                       this.SetWriteWithEthernet(int.Parse(this.UpdateProfile(isSave, "WriteEthernet", this.m_iWriteWithEthernet.ToString(), str)));
                       this.SetWriteWithWIFI(int.Parse(this.UpdateProfile(isSave, "WriteWIFI", this.m_iWriteWithWIFI.ToString(), str)));
                       this.SetWriteWithUSBEthernet(int.Parse(this.UpdateProfile(isSave, "WriteUSBEthernet", this.m_iWriteWithUSBEthernet.ToString(), str)));
-                      this.tabControl.SelectedIndex = int.Parse(this.UpdateProfile(isSave, "Tab", this.m_iTabID.ToString(), str));
+                      this.tabControl.SelectedIndex = this.m_iTabID = int.Parse(this.UpdateProfile(isSave, "Tab", this.m_iTabID.ToString(), str));
                       return 0;
                }
 

@@ -3118,6 +3118,7 @@ namespace usbtool
                              combo.Items.Insert(0, fileName2);
                       }
                       combo.SelectedIndex = 0;
+                      combo.Text = fileName2;
                       this.InitProgramPath();
                       return 0;
                }
@@ -3327,6 +3328,7 @@ namespace usbtool
                                            comboBox.Items.Insert(0, array[0]);
                                     }
                                     comboBox.SelectedIndex = 0;
+                                    comboBox.Text = array[0];
                              }
                              catch (Exception)
                              {
@@ -3743,6 +3745,7 @@ namespace usbtool
                                     this.comboBox_DSP.Items.Insert(0, selectedPath);
                              }
                              this.comboBox_DSP.SelectedIndex = 0;
+                             this.comboBox_DSP.Text = selectedPath;
                       }
                }
 

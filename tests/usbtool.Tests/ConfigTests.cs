@@ -38,6 +38,9 @@ namespace usbtool.Tests
 			Assert.Equal("memd.bin", Text("textBox_Memd"));
 			Assert.Equal(1, Form.GetWriteWithUSBEthernet());
 			Assert.Equal(2, Get<TabControl>("tabControl").SelectedIndex);
+			Close();
+			Open();
+			Assert.Equal(2, Get<TabControl>("tabControl").SelectedIndex);
 		}
 
 		[Fact]
