@@ -237,19 +237,21 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Downloads the file of the type to the board. Flags: 1 load HAL, 2 DSP images, 16
-               /// pre-download data (4 and 8 are the caller's verify). Firmware programming writes
-               /// at most FLASH_SIZE bytes and the serial text.
+               /// Downloads the file of the type to the board. Flags: 1 load HAL, 2 DSP images (the
+               /// Ucode tab's files from the DSP folder, into memory from RAM Start), 16 pre-download
+               /// data (4 and 8 are the caller's verify). Firmware programming writes at most
+               /// FLASH_SIZE bytes and the serial text.
                /// </summary>
                public static int BRALANIA_USB_Download(int dev, _boot_type_t boot_type, uint flags)
                {
                       Board board = boards[dev];
                       int type = (int)boot_type;
+                      Form_main form = (Form_main)Control.FromHandle((IntPtr)callback_hwnd);
                       if ((flags & 16u) != 0u)
                       {
                              uint* data;
                              uint count;
-                             ((Form_main)Control.FromHandle((IntPtr)callback_hwnd)).GetPreDownloadData(&data, &count);
+                             form.GetPreDownloadData(&data, &count);
                              for (uint i = 0; i < count; i++)
                              {
                                     board.Memory[i] = data[i];
@@ -279,13 +281,37 @@ namespace usbtool
                                     Message("Device " + dev + ": no DSP folder");
                                     return -1;
                              }
+                             uint start;
+                             uint size;
+                             form.GetRAMInfo(&start, &size);
+                             sbyte* names = stackalloc sbyte[4 * 1024];
+                             form.GetFileInfo(names, names + 1024, names + 2048, names + 3072, 1024u);
                              MemoryStream dsp = new MemoryStream();
-                             foreach (string file in Directory.GetFiles(files[3]))
+                             for (int i = 0; i < 4; i++)
                              {
-                                    byte[] part = ReadImage(dev, 3, file);
+                                    string name = new string(names + i * 1024);
+                                    if (name == "")
+                                    {
+                                           continue;
+                                    }
+                                    byte[] part = ReadImage(dev, 3, Path.Combine(files[3], name));
+                                    if (part == null)
+                                    {
+                                           return -1;
+                                    }
                                     dsp.Write(part, 0, part.Length);
                              }
+                             if (dsp.Length > size)
+                             {
+                                    Message("Device " + dev + ": " + dsp.Length + " bytes of DSP images pass RAM size 0x" + size.ToString("X8"));
+                                    return -1;
+                             }
+                             if (!InMemory(dev, start, start + (uint)dsp.Length))
+                             {
+                                    return -1;
+                             }
                              board.Images[3] = dsp.ToArray();
+                             Buffer.BlockCopy(board.Images[3], 0, board.Memory, (int)start, board.Images[3].Length);
                       }
                       return 0;
                }

@@ -53,27 +53,39 @@ namespace usbtool.Tests
 		}
 
 		[Fact]
-		public void KernelWithDSPImagesDownloadsBothAndNeedsTheKernelFile()
+		public void KernelWithDSPImagesLoadsTheUcodeFilesAndNeedsEveryNamedFile()
 		{
 			Open();
 			Form.SetKernelPath(NewFile("kernel.bin", 5000));
 			Directory.CreateDirectory(Path.Combine(Dir, "dsp"));
-			NewFile(Path.Combine("dsp", "a.bin"), 300);
+			NewFile(Path.Combine("dsp", "code.bin"), 300);
 			Form.SetDSPPath(Path.Combine(Dir, "dsp"));
+			Form.SetRAMInfo(0x1000, 0x1000);
+			SetText("textBox_Code", "code.bin");
 			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
 			Assert.Contains("5000 bytes of kernel", Status);
 			Assert.Contains("300 bytes of DSP", Status);
+			SetText("textBox_TargetAddress", "0x1000");
+			Call("button_Read_Click");
+			Assert.Equal("0x04030201", Text("textBox_TargetData"));
+			SetText("textBox_Data", "data.bin");
+			Assert.Equal(2, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("no DSP file", Status);
 			Form.SetKernelPath(Path.Combine(Dir, "none.bin"));
 			Assert.Equal(2, Run("button_DownLoad_Click", "button_DownLoad"));
 		}
 
 		[Fact]
-		public void AMissingFileStopsTheDownload()
+		public void AMissingFileStopsTheDownloadAndADroppedOneIsUsed()
 		{
 			Open();
 			Form.SetBootLoaderPath(Path.Combine(Dir, "none.bin"));
 			Assert.Equal(2, Run("button_DownLoad_Click", "button_DownLoad"));
 			Assert.Contains("none.bin", Status);
+			DataObject drop = new DataObject(DataFormats.FileDrop, new[] { NewFile("bld.bin", 100) });
+			Call("DragDropFile", Get<ComboBox>("comboBox_BootLoader"), new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
+			Assert.Contains("100 bytes of boot loader", Status);
 		}
 	}
 }
