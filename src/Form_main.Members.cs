@@ -264,7 +264,8 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Writes each MAC whose switch is on to the device bound to this thread; returns non-zero if one failed.
+               /// Writes each MAC whose switch is on to the device bound to this thread; returns
+               /// non-zero if one failed.
                /// </summary>
                public int WriteMAC()
                {
