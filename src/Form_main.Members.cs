@@ -313,15 +313,14 @@ namespace usbtool
                public int ReadMAC()
                {
                       int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_First_Index();
-                      return this.ReadMACAddress(dev, 0, "Ethernet", this.textBox_Ethernet_Input) | this.ReadMACAddress(dev, 1, "WIFI", this.textBox_WIFI_Input) | this.ReadMACAddress(dev, 2, "USB Ethernet", this.textBox_USBEthernet_Input);
+                      return this.ReadMACAddress(dev, 0, "Ethernet") | this.ReadMACAddress(dev, 1, "WIFI") | this.ReadMACAddress(dev, 2, "USB Ethernet");
                }
 
-               private unsafe int ReadMACAddress(int dev, int kind, string name, TextBox input)
+               private unsafe int ReadMACAddress(int dev, int kind, string name)
                {
                       sbyte* buffer = stackalloc sbyte[32];
                       int num = usbtool.Module1.BRALANIA_USB_Read_MAC(dev, kind, buffer);
                       string text = new string(buffer);
-                      this.SetTextBox(input, text);
                       this.AddMsgMethod("Device " + dev + ": " + name + " MAC " + text + "\r\n");
                       return num;
                }

@@ -20,12 +20,14 @@ namespace usbtool.Tests
 			Assert.Equal("00:11:22:33:44:01", Text("textBox_USBEthernet_Input"));
 			Assert.Equal(1, Run("button_Set_Click", "button_Set"));
 			Assert.Equal(3, Form.GetNumericUpDown(Get<NumericUpDown>("numericUpDown_USBEthernet")));
-			Assert.Equal("00:11:22:33:44:03", Text("textBox_USBEthernet_Input"));
-			Assert.Equal(2, Run("button_Set_Click", "button_Set"));
-			Assert.Contains("Device 1: \"\" is not a USB Ethernet MAC address", Status);
+			SetText("textBox_WIFI_Input", "00:11:22:33:44:55");
 			Assert.Equal(1, Run("button_Get_Click", "button_Get"));
-			Assert.Contains("Device 0: USB Ethernet MAC 00:11:22:33:44:03", Status);
 			Assert.Contains("Device 1: USB Ethernet MAC 00:11:22:33:44:02", Status);
+			Assert.Equal("00:11:22:33:44:03", Text("textBox_USBEthernet_Input"));
+			Assert.Equal("00:11:22:33:44:55", Text("textBox_WIFI_Input"));
+			Assert.Equal(2, Run("button_Set_Click", "button_Set"));
+			Assert.Contains("Device 0: USB Ethernet MAC 00:11:22:33:44:03 written", Status);
+			Assert.Contains("Device 1: \"\" is not a USB Ethernet MAC address", Status);
 		}
 
 		[Fact]
