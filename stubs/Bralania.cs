@@ -398,7 +398,15 @@ namespace usbtool
                              Message("Device " + dev + ": no " + image_names[1] + " on the board");
                              return -1;
                       }
-                      File.WriteAllBytes(files[1], image);
+                      try
+                      {
+                             File.WriteAllBytes(files[1], image);
+                      }
+                      catch (Exception e)
+                      {
+                             Message("Device " + dev + ": cannot write " + files[1] + ": " + e.Message);
+                             return -1;
+                      }
                       Message("Device " + dev + ": " + image.Length + " bytes of " + image_names[1] + " saved to " + files[1]);
                       return 0;
                }

@@ -89,6 +89,10 @@ namespace usbtool.Tests
 			SetText("comboBox_FWSAVE", "");
 			Assert.Equal(2, Run("button_Upload_Click", "button_Upload"));
 			Assert.Contains("Cannot find \"\"", Status);
+			string missing = Path.Combine(Dir, "nosuchdir", "saved.bin");
+			SetText("comboBox_FWSAVE", missing);
+			Assert.Equal(2, Run("button_Upload_Click", "button_Upload"));
+			Assert.Contains("Device 1: cannot write " + missing, Status);
 		}
 	}
 }
