@@ -2831,41 +2831,54 @@ namespace usbtool
 
                /// <summary>
                /// Each non-null buffer gets the matching text box as a NUL-terminated ANSI string.
-               /// The copy stops at the terminator, so buf_size does not limit it.
+               /// A buffer of buf_size bytes (at least 1) holds at most buf_size - 1 characters and the
+               /// terminator; a longer text is cut.
                /// </summary>
                public unsafe void GetFileInfo(sbyte* code, sbyte* memd, sbyte* sub1, sbyte* data, uint buf_size)
                {
                       if (code != null)
                       {
-                             sbyte* src = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(this.textBox_Code.Text);
+                             IntPtr intPtr = Marshal.StringToHGlobalAnsi(this.textBox_Code.Text);
+                             sbyte* src = (sbyte*)(void*)intPtr;
                              sbyte* dst = code;
-                             while ((*dst++ = *src++) != 0)
+                             while (dst < code + buf_size - 1 && (*dst++ = *src++) != 0)
                              {
                              }
+                             *dst = 0;
+                             Marshal.FreeHGlobal(intPtr);
                       }
                       if (memd != null)
                       {
-                             sbyte* src2 = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(this.textBox_Memd.Text);
+                             IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(this.textBox_Memd.Text);
+                             sbyte* src2 = (sbyte*)(void*)intPtr2;
                              sbyte* dst2 = memd;
-                             while ((*dst2++ = *src2++) != 0)
+                             while (dst2 < memd + buf_size - 1 && (*dst2++ = *src2++) != 0)
                              {
                              }
+                             *dst2 = 0;
+                             Marshal.FreeHGlobal(intPtr2);
                       }
                       if (sub1 != null)
                       {
-                             sbyte* src3 = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(this.textBox_Sub1.Text);
+                             IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(this.textBox_Sub1.Text);
+                             sbyte* src3 = (sbyte*)(void*)intPtr3;
                              sbyte* dst3 = sub1;
-                             while ((*dst3++ = *src3++) != 0)
+                             while (dst3 < sub1 + buf_size - 1 && (*dst3++ = *src3++) != 0)
                              {
                              }
+                             *dst3 = 0;
+                             Marshal.FreeHGlobal(intPtr3);
                       }
                       if (data != null)
                       {
-                             sbyte* src4 = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(this.textBox_Data.Text);
+                             IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(this.textBox_Data.Text);
+                             sbyte* src4 = (sbyte*)(void*)intPtr4;
                              sbyte* dst4 = data;
-                             while ((*dst4++ = *src4++) != 0)
+                             while (dst4 < data + buf_size - 1 && (*dst4++ = *src4++) != 0)
                              {
                              }
+                             *dst4 = 0;
+                             Marshal.FreeHGlobal(intPtr4);
                       }
                }
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,7 +54,7 @@ namespace usbtool.Tests
 		}
 
 		[Fact]
-		public void KernelWithDSPImagesLoadsTheUcodeFilesAndNeedsEveryNamedFile()
+		public unsafe void KernelWithDSPImagesLoadsTheUcodeFilesAndNeedsEveryNamedFile()
 		{
 			Open();
 			Form.SetKernelPath(NewFile("kernel.bin", 5000));
@@ -65,6 +66,13 @@ namespace usbtool.Tests
 			Assert.Equal(1, Run("button_DownLoad_Click", "button_DownLoad"));
 			Assert.Contains("5000 bytes of kernel", Status);
 			Assert.Contains("300 bytes of DSP", Status);
+			byte[] name = new byte[16];
+			fixed (byte* buffer = name)
+			{
+				Form.GetFileInfo((sbyte*)buffer, null, null, null, 4u);
+			}
+			Assert.Equal("cod\0", System.Text.Encoding.ASCII.GetString(name, 0, 4));
+			Assert.All(name.Skip(4), b => Assert.Equal(0, b));
 			SetText("textBox_TargetAddress", "0x1000");
 			Call("button_Read_Click");
 			Assert.Equal("0x04030201", Text("textBox_TargetData"));
