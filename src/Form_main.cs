@@ -233,9 +233,10 @@ namespace usbtool
                       }
                       else
                       {
-                             // The ANSI copy is handed straight to the console print routine.
+                             // The ANSI copy is printed to the console as it is, never read as a format.
                              IntPtr intPtr = Marshal.StringToHGlobalAnsi(msg);
-                             usbtool.Module1._cprintf((sbyte*)(void*)intPtr);
+                             usbtool.Module1._cprintf("%s", (sbyte*)(void*)intPtr);
+                             Marshal.FreeHGlobal(intPtr);
                       }
                }
 

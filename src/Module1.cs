@@ -53,7 +53,7 @@ namespace usbtool
                public static extern long _time64(long* t);
 
                [DllImport("libc", EntryPoint = "printf")]
-               public static extern int _cprintf(sbyte* format);
+               public static extern int _cprintf(string format, sbyte* arg);
 	}
 
 	/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,6 +9,32 @@ namespace usbtool.Tests
 {
 	public class StartTests : Ui
 	{
+		[DllImport("libc")]
+		private static extern int dup(int fd);
+
+		[DllImport("libc")]
+		private static extern int dup2(int fd, int to);
+
+		[DllImport("libc")]
+		private static extern int fflush(IntPtr stream);
+
+		[Fact]
+		public void AHiddenWindowPrintsMessagesAsTheyAre()
+		{
+			Form = new Form_main();
+			string file = Path.Combine(Dir, "out.txt");
+			using (FileStream stream = File.Create(file))
+			{
+				int saved = dup(1);
+				fflush(IntPtr.Zero);
+				dup2((int)stream.SafeFileHandle.DangerousGetHandle(), 1);
+				Form.AddMsgMethod("Device 0: /tmp/100%done/fw.elf\n");
+				fflush(IntPtr.Zero);
+				dup2(saved, 1);
+			}
+			Assert.Equal("Device 0: /tmp/100%done/fw.elf\n", File.ReadAllText(file));
+		}
+
 		[Fact]
 		public void MainOpensTheWindowAndClosingSavesTheSettings()
 		{
