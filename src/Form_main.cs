@@ -4161,13 +4161,17 @@ namespace usbtool
 
                /// <summary>
                /// Reads the MAC file. The spinner range becomes 1..line count and the first line is
-               /// shown. An empty file sets the value and maximum to 0 and leaves the input box as
-               /// it was.
+               /// shown. An empty file sets the minimum, value and maximum to 0; a value that moves
+               /// to 0 clears the input box through UpDownChange. An empty file name does nothing.
                /// </summary>
                private void SetMacFile(TextBox file, NumericUpDown updown, TextBox input)
                {
                       int num2 = 0;
                       int num3 = 1;
+                      if (file.Text.Trim() == "")
+                      {
+                             return;
+                      }
                       StreamReader streamReader = new StreamReader(file.Text);
                       int num = 0;
                       string text = streamReader.ReadLine();
@@ -4189,6 +4193,7 @@ namespace usbtool
                       if (num == 0)
                       {
                              decimal value = new decimal(num2);
+                             updown.Minimum = value;
                              updown.Value = value;
                       }
                       else
@@ -4268,7 +4273,7 @@ namespace usbtool
 
                /// <summary>
                /// The file is read even if the dialog is cancelled, using whatever path the text
-               /// box already holds.
+               /// box already holds; an empty box reads nothing.
                /// </summary>
                private void button_Ethernet_Click(object sender, EventArgs e)
                {

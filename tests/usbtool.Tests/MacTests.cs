@@ -28,6 +28,11 @@ namespace usbtool.Tests
 			Assert.Equal(2, Run("button_Set_Click", "button_Set"));
 			Assert.Contains("Device 0: USB Ethernet MAC 00:11:22:33:44:03 written", Status);
 			Assert.Contains("Device 1: \"\" is not a USB Ethernet MAC address", Status);
+			File.WriteAllText(file, "");
+			Call("button_USBEthernet_Click");
+			Assert.Equal(0, Form.GetNumericUpDown(Get<NumericUpDown>("numericUpDown_USBEthernet")));
+			SetText("textBox_USBEthernet_File", "");
+			Call("button_USBEthernet_Click");
 		}
 
 		[Fact]
