@@ -391,6 +391,10 @@ namespace usbtool
                       IntPtr intPtr4 = Marshal.StringToHGlobalUni(filePath);
                       char* buffer = stackalloc char[1024];
                       usbtool.Module1.GetPrivateProfileStringW((char*)((void*)intPtr), (char*)((void*)intPtr2), (char*)((void*)intPtr3), buffer, 1024u, (char*)((void*)intPtr4));
+                      Marshal.FreeHGlobal(intPtr);
+                      Marshal.FreeHGlobal(intPtr2);
+                      Marshal.FreeHGlobal(intPtr3);
+                      Marshal.FreeHGlobal(intPtr4);
                       return new string(buffer);
                }
 
@@ -465,6 +469,10 @@ namespace usbtool
                       IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Sub1", new string(sub1), str));
                       IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Data", new string(data), str));
                       this.SetFileInfo((sbyte*)(void*)intPtr, (sbyte*)(void*)intPtr2, (sbyte*)(void*)intPtr3, (sbyte*)(void*)intPtr4);
+                      Marshal.FreeHGlobal(intPtr);
+                      Marshal.FreeHGlobal(intPtr2);
+                      Marshal.FreeHGlobal(intPtr3);
+                      Marshal.FreeHGlobal(intPtr4);
                       this.SetWriteWithEthernet(int.Parse(this.UpdateProfile(isSave, "WriteEthernet", this.m_iWriteWithEthernet.ToString(), str)));
                       this.SetWriteWithWIFI(int.Parse(this.UpdateProfile(isSave, "WriteWIFI", this.m_iWriteWithWIFI.ToString(), str)));
                       this.SetWriteWithUSBEthernet(int.Parse(this.UpdateProfile(isSave, "WriteUSBEthernet", this.m_iWriteWithUSBEthernet.ToString(), str)));

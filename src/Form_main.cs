@@ -2243,9 +2243,12 @@ namespace usbtool
                              if ((void*)usbtool.Module1._strstr((sbyte*)(void*)intPtr2, (sbyte*)(void*)intPtr) == (sbyte*)(void*)intPtr2)
                              {
                                     cb.SelectedIndex = i;
+                                    Marshal.FreeHGlobal(intPtr2);
                                     break;
                              }
+                             Marshal.FreeHGlobal(intPtr2);
                       }
+                      Marshal.FreeHGlobal(intPtr);
                }
 
                public void SetFQ(string str)
@@ -3026,7 +3029,12 @@ namespace usbtool
                       IntPtr intPtr2 = Marshal.StringToHGlobalUni(keyName);
                       IntPtr intPtr3 = Marshal.StringToHGlobalUni(val);
                       IntPtr intPtr4 = Marshal.StringToHGlobalUni(filePath);
-                      return usbtool.Module1.WritePrivateProfileStringW((char*)((void*)intPtr), (char*)((void*)intPtr2), (char*)((void*)intPtr3), (char*)((void*)intPtr4));
+                      int result = usbtool.Module1.WritePrivateProfileStringW((char*)((void*)intPtr), (char*)((void*)intPtr2), (char*)((void*)intPtr3), (char*)((void*)intPtr4));
+                      Marshal.FreeHGlobal(intPtr);
+                      Marshal.FreeHGlobal(intPtr2);
+                      Marshal.FreeHGlobal(intPtr3);
+                      Marshal.FreeHGlobal(intPtr4);
+                      return result;
                }
 
                /// <summary>
@@ -3463,8 +3471,11 @@ namespace usbtool
                       if (num2 == 0 && bootType == 1)
                       {
                              // The serial number is shared across threads. With several devices
-                             // downloading at once, each success adds one step.
-                             usbtool.Module1.serial_number = usbtool.Module1.serial_increase_step + usbtool.Module1.serial_number;
+                             // downloading at once, each success adds one step under the lock.
+                             lock (typeof(usbtool.Module1))
+                             {
+                                    usbtool.Module1.serial_number = usbtool.Module1.serial_increase_step + usbtool.Module1.serial_number;
+                             }
                              // Flag bit 4 asks for the programmed firmware to be checked. Its
                              // result replaces the download result, so a failed check marks the
                              // device failed.
@@ -4018,6 +4029,7 @@ namespace usbtool
                              int num2 = (int)sizeF.Width + num;
                              dropDownWidth = ((dropDownWidth >= num2) ? dropDownWidth : num2);
                       }
+                      graphics.Dispose();
                       senderComboBox.DropDownWidth = dropDownWidth;
                }
 
