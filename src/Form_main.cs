@@ -2339,45 +2339,10 @@ namespace usbtool
                /// </summary>
                public int SetDownloadDSP(int download_dsp)
                {
-                      int num;
-                      if (this.m_iBootType == 2 && download_dsp != 0)
-                      {
-                             num = 1;
-                      }
-                      else
-                      {
-                             num = 0;
-                      }
-                      byte b;
-                      if (download_dsp != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_DSP.Checked = (b != 0);
-                      byte b3;
-                      if (num != 0)
-                      {
-                             b3 = 1;
-                      }
-                      else
-                      {
-                             b3 = 0;
-                      }
-                      this.comboBox_DSP.Enabled = (b3 != 0);
-                      byte b5;
-                      if (num != 0)
-                      {
-                             b5 = 1;
-                      }
-                      else
-                      {
-                             b5 = 0;
-                      }
-                      this.button_DSP.Enabled = (b5 != 0);
+                      bool pathEnabled = this.m_iBootType == 2 && download_dsp != 0;
+                      this.checkBox_DSP.Checked = (download_dsp != 0);
+                      this.comboBox_DSP.Enabled = pathEnabled;
+                      this.button_DSP.Enabled = pathEnabled;
                       this.m_iDownloadDSP = download_dsp;
                       return 0;
                }
@@ -2415,26 +2380,8 @@ namespace usbtool
 
                public int SetWriteWithEthernet(int write_mac)
                {
-                      byte b;
-                      if (write_mac != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_WriteWithEthernet.Checked = (b != 0);
-                      byte b3;
-                      if (write_mac != 0)
-                      {
-                             b3 = 1;
-                      }
-                      else
-                      {
-                             b3 = 0;
-                      }
-                      this.groupBox_Ethernet.Enabled = (b3 != 0);
+                      this.checkBox_WriteWithEthernet.Checked = (write_mac != 0);
+                      this.groupBox_Ethernet.Enabled = (write_mac != 0);
                       this.m_iWriteWithEthernet = write_mac;
                       return 0;
                }
@@ -2446,26 +2393,8 @@ namespace usbtool
 
                public int SetWriteWithWIFI(int write_mac)
                {
-                      byte b;
-                      if (write_mac != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_WriteWithWIFI.Checked = (b != 0);
-                      byte b3;
-                      if (write_mac != 0)
-                      {
-                             b3 = 1;
-                      }
-                      else
-                      {
-                             b3 = 0;
-                      }
-                      this.groupBox_WIFI.Enabled = (b3 != 0);
+                      this.checkBox_WriteWithWIFI.Checked = (write_mac != 0);
+                      this.groupBox_WIFI.Enabled = (write_mac != 0);
                       this.m_iWriteWithWIFI = write_mac;
                       return 0;
                }
@@ -2477,26 +2406,8 @@ namespace usbtool
 
                public int SetWriteWithUSBEthernet(int write_mac)
                {
-                      byte b;
-                      if (write_mac != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_WriteWithUSBEthernet.Checked = (b != 0);
-                      byte b3;
-                      if (write_mac != 0)
-                      {
-                             b3 = 1;
-                      }
-                      else
-                      {
-                             b3 = 0;
-                      }
-                      this.groupBox_USBEthernet.Enabled = (b3 != 0);
+                      this.checkBox_WriteWithUSBEthernet.Checked = (write_mac != 0);
+                      this.groupBox_USBEthernet.Enabled = (write_mac != 0);
                       this.m_iWriteWithUSBEthernet = write_mac;
                       return 0;
                }
@@ -2508,16 +2419,7 @@ namespace usbtool
 
                public int SetCheckFW(int check_fw)
                {
-                      byte b;
-                      if (check_fw != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_Verify.Checked = (b != 0);
+                      this.checkBox_Verify.Checked = (check_fw != 0);
                       this.m_iPatchCheckFW = check_fw;
                       return 0;
                }
@@ -2606,16 +2508,7 @@ namespace usbtool
 
                public int SetRandom(int enabled)
                {
-                      byte b;
-                      if (enabled != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_Random.Checked = (b != 0);
+                      this.checkBox_Random.Checked = (enabled != 0);
                       this.textBox_Random.Enabled = (enabled == 0);
                       this.m_iRandom = enabled;
                       return 0;
@@ -2623,26 +2516,8 @@ namespace usbtool
 
                public int SetIncrement(int enabled)
                {
-                      byte b;
-                      if (enabled != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_Increment.Checked = (b != 0);
-                      byte b3;
-                      if (enabled != 0)
-                      {
-                             b3 = 1;
-                      }
-                      else
-                      {
-                             b3 = 0;
-                      }
-                      this.textBox_Increment.Enabled = (b3 != 0);
+                      this.checkBox_Increment.Checked = (enabled != 0);
+                      this.textBox_Increment.Enabled = (enabled != 0);
                       this.m_iIncrement = enabled;
                       return 0;
                }
@@ -2713,16 +2588,7 @@ namespace usbtool
                public unsafe int SetUseUUID(int use_uuid)
                {
                       this.m_iUseUUID = use_uuid;
-                      byte b;
-                      if (use_uuid != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.radioButton_UUID.Checked = (b != 0);
+                      this.radioButton_UUID.Checked = (use_uuid != 0);
                       this.radioButton_Customized.Checked = (use_uuid == 0);
                       this.SetSerialString();
                       this.ShowSerialNumber(usbtool.Module1.BRALANIA_Get_FWPROG_SerNum());
@@ -2796,16 +2662,7 @@ namespace usbtool
 
                public int SetLoadHAL(int load_hal)
                {
-                      byte b;
-                      if (load_hal != 0)
-                      {
-                             b = 1;
-                      }
-                      else
-                      {
-                             b = 0;
-                      }
-                      this.checkBox_HAL.Checked = (b != 0);
+                      this.checkBox_HAL.Checked = (load_hal != 0);
                       this.m_iLoadHAL = load_hal;
                       return 0;
                }
@@ -2966,39 +2823,28 @@ namespace usbtool
                /// </summary>
                public int UpdateUI(int boot_type, int enable)
                {
-                      bool flag;
-                      bool flag2;
-                      if (enable != 0)
-                      {
-                             flag = true;
-                             flag2 = true;
-                      }
-                      else
-                      {
-                             flag = false;
-                             flag2 = false;
-                      }
+                      bool flag = enable != 0;
                       switch (boot_type)
                       {
                       case 0:
                              this.radioButton_BootLoader.Checked = flag;
-                             this.comboBox_BootLoader.Enabled = flag2;
-                             this.button_BootLoader.Enabled = flag2;
-                             this.checkBox_HAL.Enabled = flag2;
+                             this.comboBox_BootLoader.Enabled = flag;
+                             this.button_BootLoader.Enabled = flag;
+                             this.checkBox_HAL.Enabled = flag;
                              break;
                       case 1:
                              this.radioButton_FirmwaveProgramming.Checked = flag;
-                             this.comboBox_FirmwaveProgramming.Enabled = flag2;
-                             this.button_FirmwaveProgramming.Enabled = flag2;
-                             this.checkBox_Verify.Enabled = flag2;
+                             this.comboBox_FirmwaveProgramming.Enabled = flag;
+                             this.button_FirmwaveProgramming.Enabled = flag;
+                             this.checkBox_Verify.Enabled = flag;
                              break;
                       case 2:
                              this.radioButton_Kernel.Checked = flag;
-                             this.comboBox_Kernel.Enabled = flag2;
-                             this.button_Kernel.Enabled = flag2;
-                             this.checkBox_DSP.Enabled = flag2;
-                             this.comboBox_DSP.Enabled = flag2 && this.m_iDownloadDSP != 0;
-                             this.button_DSP.Enabled = flag2 && this.m_iDownloadDSP != 0;
+                             this.comboBox_Kernel.Enabled = flag;
+                             this.button_Kernel.Enabled = flag;
+                             this.checkBox_DSP.Enabled = flag;
+                             this.comboBox_DSP.Enabled = flag && this.m_iDownloadDSP != 0;
+                             this.button_DSP.Enabled = flag && this.m_iDownloadDSP != 0;
                              break;
                       }
                       return 0;
@@ -3848,8 +3694,7 @@ namespace usbtool
                {
                       // The checkbox is toggled from the stored flag rather than from the control,
                       // so the flag and the UI stay in step.
-                      byte enable = (byte)(this.m_checkPreDownload ? 0 : 1);
-                      this.SetPreDownload(enable != 0);
+                      this.SetPreDownload(!this.m_checkPreDownload);
                }
 
                private void radioButton_UUID_Click(object sender, EventArgs e)
