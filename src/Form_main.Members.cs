@@ -204,18 +204,18 @@ namespace usbtool
                                     this.usb_thread[i].Start(download_Param);
                              }
                       }
-                      int num = 0;
+                      int result = 0;
                       for (int j = 0; j < 32; j++)
                       {
                              if (this.usb_thread[j] != null)
                              {
                                     this.usb_thread[j].Join();
-                                    num |= param[j].result;
+                                    result |= param[j].result;
                              }
                       }
                       Marshal.FreeHGlobal((IntPtr)param);
                       this.EndDownload();
-                      this.SetState(num != 0 ? 2 : 1);
+                      this.SetState(result != 0 ? 2 : 1);
                       this.ShowSerialNumber(usbtool.Module1.BRALANIA_Get_FWPROG_SerNum());
                }
 
@@ -270,20 +270,20 @@ namespace usbtool
                public int WriteMAC()
                {
                       int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_First_Index();
-                      int num = 0;
+                      int result = 0;
                       if (this.GetWriteWithEthernet() != 0)
                       {
-                             num |= this.WriteMACAddress(dev, 0, this.textBox_Ethernet_Input, this.radioButton_Ethernet_File, this.numericUpDown_Ethernet);
+                             result |= this.WriteMACAddress(dev, 0, this.textBox_Ethernet_Input, this.radioButton_Ethernet_File, this.numericUpDown_Ethernet);
                       }
                       if (this.GetWriteWithWIFI() != 0)
                       {
-                             num |= this.WriteMACAddress(dev, 1, this.textBox_WIFI_Input, this.radioButton_WIFI_File, this.numericUpDown_WIFI);
+                             result |= this.WriteMACAddress(dev, 1, this.textBox_WIFI_Input, this.radioButton_WIFI_File, this.numericUpDown_WIFI);
                       }
                       if (this.GetWriteWithUSBEthernet() != 0)
                       {
-                             num |= this.WriteMACAddress(dev, 2, this.textBox_USBEthernet_Input, this.radioButton_USBEthernet_File, this.numericUpDown_USBEthernet);
+                             result |= this.WriteMACAddress(dev, 2, this.textBox_USBEthernet_Input, this.radioButton_USBEthernet_File, this.numericUpDown_USBEthernet);
                       }
-                      return num;
+                      return result;
                }
 
                /// <summary>
@@ -293,9 +293,9 @@ namespace usbtool
                private unsafe int WriteMACAddress(int dev, int kind, TextBox input, RadioButton file, NumericUpDown updown)
                {
                       IntPtr intPtr = Marshal.StringToHGlobalAnsi(this.GetTextBox(input));
-                      int num = usbtool.Module1.BRALANIA_USB_Write_MAC(dev, kind, (sbyte*)(void*)intPtr);
+                      int result = usbtool.Module1.BRALANIA_USB_Write_MAC(dev, kind, (sbyte*)(void*)intPtr);
                       Marshal.FreeHGlobal(intPtr);
-                      if (num == 0 && file.Checked)
+                      if (result == 0 && file.Checked)
                       {
                              int line = this.GetNumericUpDown(updown);
                              if (line < updown.Maximum)
@@ -307,7 +307,7 @@ namespace usbtool
                                     this.SetTextBox(input, "");
                              }
                       }
-                      return num;
+                      return result;
                }
 
                public int ReadMAC()
@@ -319,10 +319,10 @@ namespace usbtool
                private unsafe int ReadMACAddress(int dev, int kind, string name)
                {
                       sbyte* buffer = stackalloc sbyte[32];
-                      int num = usbtool.Module1.BRALANIA_USB_Read_MAC(dev, kind, buffer);
+                      int result = usbtool.Module1.BRALANIA_USB_Read_MAC(dev, kind, buffer);
                       string text = new string(buffer);
                       this.AddMsgMethod("Device " + dev + ": " + name + " MAC " + text + "\r\n");
-                      return num;
+                      return result;
                }
 
                /// <summary>

@@ -3294,27 +3294,27 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Runs on its own thread for one device. The parameter block is read as four ints:
-               /// boot type at offset 0, flags at 4, device index at 8, and the result is written
-               /// back at 12. The caller reads that last slot after the thread ends.
+               /// Runs on its own thread for one device. The parameter block gives the boot type,
+               /// flags and device index; the result is written back to it, and the caller reads
+               /// it after the thread ends.
                /// </summary>
                public unsafe void DownloadProcessDevice(object data)
                {
                       download_param_s* param = ((Form_main.Download_Param)data).param;
-                      int bootType = *(int*)param;
-                      uint flags = (uint)(*(int*)((byte*)param + 4));
-                      int num = *(int*)((byte*)param + 8);
+                      _boot_type_t bootType = (_boot_type_t)param->boot_type;
+                      uint flags = (uint)param->flags;
+                      int device = param->device;
                       // Device state 3 marks this device as busy before the transfer starts; it is
                       // set to 1 or 2 once the result is known.
-                      this.SetDevState(num, 3);
+                      this.SetDevState(device, 3);
                       // Binds the calling thread to this device index, so the following library
                       // calls act on this device.
-                      usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(num);
-                      int num2 = usbtool.Module1.BRALANIA_USB_Download(num, (_boot_type_t)bootType, flags);
+                      usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(device);
+                      int result = usbtool.Module1.BRALANIA_USB_Download(device, bootType, flags);
                       // Only a successful firmware-programming download (boot type 1) advances the
                       // shared serial number. Failed downloads and other boot types leave it
                       // unchanged, so the next device gets the same number again.
-                      if (num2 == 0 && bootType == 1)
+                      if (result == 0 && bootType == _boot_type_t.FIRMWARE_PROGRAMMING)
                       {
                              // The serial number is shared across threads. With several devices
                              // downloading at once, each success adds one step under the lock.
@@ -3327,7 +3327,7 @@ namespace usbtool
                              // device failed.
                              if ((flags & 4u) != 0u)
                              {
-                                    num2 = usbtool.Module1.BRALANIA_USB_Check_FWPROG(num);
+                                    result = usbtool.Module1.BRALANIA_USB_Check_FWPROG(device);
                                     // Flag bit 8, which only applies inside the check, also shows
                                     // the check's result text in a message box.
                                     if ((flags & 8u) != 0u)
@@ -3335,24 +3335,13 @@ namespace usbtool
                                            sbyte* value = usbtool.Module1.BRALANIA_Get_FWPROG_Result_String();
                                            if (value != null)
                                            {
-                                                  string text = new string(value);
-                                                  this.ShowMsg(text.ToString());
+                                                  this.ShowMsg(new string(value));
                                            }
                                     }
                              }
                       }
-                      *(int*)((byte*)param + 12) = num2;
-                      int state;
-                      if (num2 != 0)
-                      {
-                             state = 2;
-                      }
-                      else
-                      {
-                             state = 1;
-                      }
-                      // Device index is read again from offset 8, the same value as num.
-                      this.SetDevState(*(int*)((byte*)param + 8), state);
+                      param->result = result;
+                      this.SetDevState(device, result != 0 ? 2 : 1);
                }
 
                /// <summary>
@@ -3416,27 +3405,18 @@ namespace usbtool
                       uint count = this.GetCount();
                       uint pattern = this.GetPattern();
                       uint increment = this.GetIncrement();
-                      int num = 0;
+                      int result = 0;
                       for (int i = 0; i < 32; i++)
                       {
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
                                     // Any device's failure makes the state failed.
-                                    num |= usbtool.Module1.BRALANIA_Test_Memory(i, startAddress, endAddress, count, pattern, increment);
+                                    result |= usbtool.Module1.BRALANIA_Test_Memory(i, startAddress, endAddress, count, pattern, increment);
                              }
                       }
                       this.EndMemTest();
-                      int value;
-                      if (num != 0)
-                      {
-                             value = 2;
-                      }
-                      else
-                      {
-                             value = 1;
-                      }
-                      this.SetState(value);
+                      this.SetState(result != 0 ? 2 : 1);
                }
 
                public void UploadProcess()
@@ -3447,7 +3427,7 @@ namespace usbtool
                       this.reinit_thread = new Thread(new ThreadStart(this.ReinitProcess));
                       this.SetState(5);
                       this.reinit_thread.Start();
-                      int num = 0;
+                      int result = 0;
                       // Up to 32 device slots are tried. A failure on any device makes the overall
                       // state failed.
                       for (int i = 0; i < 32; i++)
@@ -3455,22 +3435,13 @@ namespace usbtool
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    num |= this.Upload();
+                                    result |= this.Upload();
                              }
                       }
                       // The button is re-enabled before the final state is set, so a new click can
                       // race with the state change below.
                       this.EndUpload();
-                      int value;
-                      if (num != 0)
-                      {
-                             value = 2;
-                      }
-                      else
-                      {
-                             value = 1;
-                      }
-                      this.SetState(value);
+                      this.SetState(result != 0 ? 2 : 1);
                       // Signals a scan after the state is final, then stops the rescan thread in
                       // case it is still looping.
                       usbtool.Module1.BRALANIA_USB_Dev_Signal_Scan();
@@ -3489,26 +3460,17 @@ namespace usbtool
                       this.reinit_thread = new Thread(new ThreadStart(this.ReinitProcess));
                       this.SetState(5);
                       this.reinit_thread.Start();
-                      int num = 0;
+                      int result = 0;
                       for (int i = 0; i < 32; i++)
                       {
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    num |= this.WriteMAC();
+                                    result |= this.WriteMAC();
                              }
                       }
                       this.EndWriteMAC();
-                      int value;
-                      if (num != 0)
-                      {
-                             value = 2;
-                      }
-                      else
-                      {
-                             value = 1;
-                      }
-                      this.SetState(value);
+                      this.SetState(result != 0 ? 2 : 1);
                       usbtool.Module1.BRALANIA_USB_Dev_Signal_Scan();
                       if (this.reinit_thread != null)
                       {
@@ -3524,26 +3486,17 @@ namespace usbtool
                       this.reinit_thread = new Thread(new ThreadStart(this.ReinitProcess));
                       this.SetState(5);
                       this.reinit_thread.Start();
-                      int num = 0;
+                      int result = 0;
                       for (int i = 0; i < 32; i++)
                       {
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
                              {
                                     usbtool.Module1.BRALANIA_USB_Dev_Bind_Task(i);
-                                    num |= this.ReadMAC();
+                                    result |= this.ReadMAC();
                              }
                       }
                       this.EndReadMAC();
-                      int value;
-                      if (num != 0)
-                      {
-                             value = 2;
-                      }
-                      else
-                      {
-                             value = 1;
-                      }
-                      this.SetState(value);
+                      this.SetState(result != 0 ? 2 : 1);
                       usbtool.Module1.BRALANIA_USB_Dev_Signal_Scan();
                       if (this.reinit_thread != null)
                       {
