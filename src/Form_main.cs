@@ -3976,49 +3976,43 @@ namespace usbtool
                /// </summary>
                private void SetMacFile(TextBox file, NumericUpDown updown, TextBox input)
                {
-                      int num2 = 0;
-                      int num3 = 1;
                       if (file.Text.Trim() == "")
                       {
                              return;
                       }
                       StreamReader streamReader = new StreamReader(file.Text);
-                      int num = 0;
+                      int lineCount = 0;
                       string text = streamReader.ReadLine();
-                      string str = null;
+                      string firstLine = null;
                       if (text != null)
                       {
                              do
                              {
-                                    if (num == 0)
+                                    if (lineCount == 0)
                                     {
-                                           str = text;
+                                           firstLine = text;
                                     }
-                                    num++;
+                                    lineCount++;
                                     text = streamReader.ReadLine();
                              }
                              while (text != null);
                       }
                       streamReader.Close();
-                      if (num == 0)
+                      if (lineCount == 0)
                       {
-                             decimal value = new decimal(num2);
-                             updown.Minimum = value;
-                             updown.Value = value;
+                             updown.Minimum = 0;
+                             updown.Value = 0;
                       }
                       else
                       {
-                             decimal d = new decimal(num3);
                              // Minimum is set to 1 before the value so the value assignment stays
                              // in range. Maximum is set last, so a maximum below the current value
                              // would throw.
-                             updown.Minimum = d;
-                             decimal value2 = new decimal(num3);
-                             updown.Value = value2;
-                             input.Text = str;
+                             updown.Minimum = 1;
+                             updown.Value = 1;
+                             input.Text = firstLine;
                       }
-                      decimal d2 = new decimal(num);
-                      updown.Maximum = d2;
+                      updown.Maximum = lineCount;
                }
 
                /// <summary>
@@ -4027,20 +4021,18 @@ namespace usbtool
                /// </summary>
                private void UpDownChange(TextBox file, NumericUpDown updown, TextBox input)
                {
-                      int num2 = 0;
-                      int num3 = 1;
                       if (!(file.Text.Trim() == ""))
                       {
                              StreamReader streamReader = new StreamReader(file.Text);
-                             int num = 0;
-                             int num4 = decimal.ToInt32(updown.Value);
+                             int lineCount = 0;
+                             int remaining = decimal.ToInt32(updown.Value);
                              string text = streamReader.ReadLine();
                              if (text != null)
                              {
-                                    while (num4 > 1)
+                                    while (remaining > 1)
                                     {
-                                           num++;
-                                           num4--;
+                                           lineCount++;
+                                           remaining--;
                                            text = streamReader.ReadLine();
                                            if (text == null)
                                            {
@@ -4049,30 +4041,25 @@ namespace usbtool
                                     }
                              }
                              streamReader.Close();
-                             // num4 > 1 means the file ran out before the requested line. The
+                             // remaining > 1 means the file ran out before the requested line. The
                              // range is then shrunk to the lines actually read: value and maximum
                              // become that count, or 0 when only one line exists.
-                             if (num4 > 1)
+                             if (remaining > 1)
                              {
-                                    if (num == 0)
+                                    if (lineCount == 0)
                                     {
-                                           decimal value = new decimal(num2);
-                                           updown.Minimum = value;
-                                           decimal value2 = new decimal(num2);
-                                           updown.Value = value2;
+                                           updown.Minimum = 0;
+                                           updown.Value = 0;
                                     }
                                     else
                                     {
-                                           decimal d = new decimal(num3);
-                                           updown.Minimum = d;
-                                           decimal value3 = new decimal(num);
-                                           updown.Value = value3;
+                                           updown.Minimum = 1;
+                                           updown.Value = lineCount;
                                            // text is null here because reading stopped at the end
                                            // of the file, so the input box is cleared.
                                            this.SetTextBox(input, text);
                                     }
-                                    decimal d2 = new decimal(num);
-                                    updown.Maximum = d2;
+                                    updown.Maximum = lineCount;
                              }
                              else
                              {
