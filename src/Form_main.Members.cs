@@ -23,8 +23,8 @@ namespace usbtool
                              base.Controls.Add(control);
                       }
                       base.ClientSize = new Size((int)(1088f * autoScaleFactor.Width), (int)(378f * autoScaleFactor.Height));
-                      this.m_iPreData = (uint*)(void*)Marshal.AllocHGlobal(8 * sizeof(uint));
-                      this.m_iDevState = (int*)(void*)Marshal.AllocHGlobal(32 * sizeof(int));
+                      this.m_iPreData = (uint*)Marshal.AllocHGlobal(8 * sizeof(uint));
+                      this.m_iDevState = (int*)Marshal.AllocHGlobal(32 * sizeof(int));
                       for (int i = 0; i < 32; i++)
                       {
                              this.m_iDevState[i] = 0;
@@ -32,7 +32,7 @@ namespace usbtool
                       this.usb_thread = new Thread[32];
                       this.m_dlgLed = new Form_Led();
                       this.InitProgramPath();
-                      this.m_szProgramVersion = (char*)(void*)Marshal.StringToHGlobalUni(Application.ProductVersion);
+                      this.m_szProgramVersion = (char*)Marshal.StringToHGlobalUni(Application.ProductVersion);
                       IntPtr handle = base.Handle;
                       usbtool.Module1.BRALANIA_Set_Callback(handle.ToPointer(), new Form_main.AddMsgDelegate(this.AddMsgMethod), new Form_main.SetProgRangeDelegate(this.SetProgRangeMethod), new Form_main.SetProgPosDelegate(this.SetProgPosMethod));
                       for (uint j = 0; usbtool.Module1.BRALANIA_Get_Board_Name(j) != null; j++)
@@ -43,7 +43,7 @@ namespace usbtool
                       this.SetUseUUID(this.m_iUseUUID);
                       IntPtr intPtr = Marshal.StringToHGlobalUni(new string(usbtool.Module1.BRALANIA_Get_Data_Path()) + "\\Weldetra\\DirectUSB");
                       // FILE_LIST_DIRECTORY, shared, OPEN_EXISTING, FILE_FLAG_BACKUP_SEMANTICS
-                      this.hDirectory = usbtool.Module1.CreateFileW((char*)(void*)intPtr, 1u, 7u, null, 3u, 0x02000000u, null);
+                      this.hDirectory = usbtool.Module1.CreateFileW((char*)intPtr, 1u, 7u, null, 3u, 0x02000000u, null);
                       Marshal.FreeHGlobal(intPtr);
                       this.thread_monitor = new Thread(new ThreadStart(this.MonitorProcess));
                       this.thread_monitor.IsBackground = true;
@@ -59,8 +59,8 @@ namespace usbtool
                       string executablePath = Application.ExecutablePath;
                       Marshal.FreeHGlobal((IntPtr)this.m_szProgramPath);
                       Marshal.FreeHGlobal((IntPtr)this.m_szProgramName);
-                      this.m_szProgramPath = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(Path.GetDirectoryName(executablePath));
-                      this.m_szProgramName = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(Path.GetFileName(executablePath));
+                      this.m_szProgramPath = (sbyte*)Marshal.StringToHGlobalAnsi(Path.GetDirectoryName(executablePath));
+                      this.m_szProgramName = (sbyte*)Marshal.StringToHGlobalAnsi(Path.GetFileName(executablePath));
                       Directory.SetCurrentDirectory(Path.GetDirectoryName(executablePath));
                }
 
@@ -150,7 +150,7 @@ namespace usbtool
                       }
                       this.SetComboBoxIndex(combo);
                       IntPtr intPtr = Marshal.StringToHGlobalAnsi(text);
-                      usbtool.Module1.BRALANIA_Set_File(file_type, (sbyte*)(void*)intPtr);
+                      usbtool.Module1.BRALANIA_Set_File(file_type, (sbyte*)intPtr);
                       Marshal.FreeHGlobal(intPtr);
                       return 0;
                }
@@ -188,7 +188,7 @@ namespace usbtool
                       {
                              flags |= 16u;
                       }
-                      download_param_s* param = (download_param_s*)(void*)Marshal.AllocHGlobal(32 * sizeof(download_param_s));
+                      download_param_s* param = (download_param_s*)Marshal.AllocHGlobal(32 * sizeof(download_param_s));
                       for (int i = 0; i < 32; i++)
                       {
                              this.usb_thread[i] = null;
@@ -293,7 +293,7 @@ namespace usbtool
                private unsafe int WriteMACAddress(int dev, int kind, TextBox input, RadioButton file, NumericUpDown updown)
                {
                       IntPtr intPtr = Marshal.StringToHGlobalAnsi(this.GetTextBox(input));
-                      int result = usbtool.Module1.BRALANIA_USB_Write_MAC(dev, kind, (sbyte*)(void*)intPtr);
+                      int result = usbtool.Module1.BRALANIA_USB_Write_MAC(dev, kind, (sbyte*)intPtr);
                       Marshal.FreeHGlobal(intPtr);
                       if (result == 0 && file.Checked)
                       {
@@ -390,7 +390,7 @@ namespace usbtool
                       IntPtr intPtr3 = Marshal.StringToHGlobalUni(def);
                       IntPtr intPtr4 = Marshal.StringToHGlobalUni(filePath);
                       char* buffer = stackalloc char[1024];
-                      usbtool.Module1.GetPrivateProfileStringW((char*)((void*)intPtr), (char*)((void*)intPtr2), (char*)((void*)intPtr3), buffer, 1024u, (char*)((void*)intPtr4));
+                      usbtool.Module1.GetPrivateProfileStringW((char*)intPtr, (char*)intPtr2, (char*)intPtr3, buffer, 1024u, (char*)intPtr4);
                       Marshal.FreeHGlobal(intPtr);
                       Marshal.FreeHGlobal(intPtr2);
                       Marshal.FreeHGlobal(intPtr3);
@@ -468,7 +468,7 @@ namespace usbtool
                       IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Memd", new string(memd), str));
                       IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Sub1", new string(sub1), str));
                       IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Data", new string(data), str));
-                      this.SetFileInfo((sbyte*)(void*)intPtr, (sbyte*)(void*)intPtr2, (sbyte*)(void*)intPtr3, (sbyte*)(void*)intPtr4);
+                      this.SetFileInfo((sbyte*)intPtr, (sbyte*)intPtr2, (sbyte*)intPtr3, (sbyte*)intPtr4);
                       Marshal.FreeHGlobal(intPtr);
                       Marshal.FreeHGlobal(intPtr2);
                       Marshal.FreeHGlobal(intPtr3);
@@ -495,7 +495,7 @@ namespace usbtool
                                     array[i].Items.Clear();
                              }
                              IntPtr intPtr = Marshal.StringToHGlobalAnsi(array2[i]);
-                             this.UpdateRegistryCombo(isSave, array[i], (sbyte*)(void*)intPtr);
+                             this.UpdateRegistryCombo(isSave, array[i], (sbyte*)intPtr);
                              Marshal.FreeHGlobal(intPtr);
                       }
                }

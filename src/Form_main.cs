@@ -235,7 +235,7 @@ namespace usbtool
                       {
                              // The ANSI copy is printed to the console as it is, never read as a format.
                              IntPtr intPtr = Marshal.StringToHGlobalAnsi(msg);
-                             usbtool.Module1._cprintf("%s", (sbyte*)(void*)intPtr);
+                             usbtool.Module1._cprintf("%s", (sbyte*)intPtr);
                              Marshal.FreeHGlobal(intPtr);
                       }
                }
@@ -2236,19 +2236,19 @@ namespace usbtool
                /// </summary>
                public unsafe void SelectComboText(ComboBox cb, string str)
                {
-                      IntPtr intPtr = Marshal.StringToHGlobalAnsi(str);
+                      IntPtr wanted = Marshal.StringToHGlobalAnsi(str);
                       for (int i = 0; i < cb.Items.Count; i++)
                       {
-                             IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(cb.Items[i].ToString());
-                             if ((void*)usbtool.Module1._strstr((sbyte*)(void*)intPtr2, (sbyte*)(void*)intPtr) == (sbyte*)(void*)intPtr2)
+                             IntPtr item = Marshal.StringToHGlobalAnsi(cb.Items[i].ToString());
+                             if (usbtool.Module1._strstr((sbyte*)item, (sbyte*)wanted) == (sbyte*)item)
                              {
                                     cb.SelectedIndex = i;
-                                    Marshal.FreeHGlobal(intPtr2);
+                                    Marshal.FreeHGlobal(item);
                                     break;
                              }
-                             Marshal.FreeHGlobal(intPtr2);
+                             Marshal.FreeHGlobal(item);
                       }
-                      Marshal.FreeHGlobal(intPtr);
+                      Marshal.FreeHGlobal(wanted);
                }
 
                public void SetFQ(string str)
@@ -2548,7 +2548,7 @@ namespace usbtool
                       {
                              // Seeding from the current time means two calls in the same second
                              // give the same pattern.
-                             usbtool.Module1.srand((uint)usbtool.Module1._time64((long*)null));
+                             usbtool.Module1.srand((uint)usbtool.Module1._time64(null));
                              uint low = (uint)(usbtool.Module1.rand() & 255);
                              // The second rand() is shifted rather than masked, so any of its bits
                              // above 7 also end up in the upper bytes.
@@ -2700,7 +2700,7 @@ namespace usbtool
                       if (code != null)
                       {
                              IntPtr intPtr = Marshal.StringToHGlobalAnsi(this.textBox_Code.Text);
-                             sbyte* src = (sbyte*)(void*)intPtr;
+                             sbyte* src = (sbyte*)intPtr;
                              sbyte* dst = code;
                              while (dst < code + buf_size - 1 && (*dst++ = *src++) != 0)
                              {
@@ -2711,7 +2711,7 @@ namespace usbtool
                       if (memd != null)
                       {
                              IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(this.textBox_Memd.Text);
-                             sbyte* src2 = (sbyte*)(void*)intPtr2;
+                             sbyte* src2 = (sbyte*)intPtr2;
                              sbyte* dst2 = memd;
                              while (dst2 < memd + buf_size - 1 && (*dst2++ = *src2++) != 0)
                              {
@@ -2722,7 +2722,7 @@ namespace usbtool
                       if (sub1 != null)
                       {
                              IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(this.textBox_Sub1.Text);
-                             sbyte* src3 = (sbyte*)(void*)intPtr3;
+                             sbyte* src3 = (sbyte*)intPtr3;
                              sbyte* dst3 = sub1;
                              while (dst3 < sub1 + buf_size - 1 && (*dst3++ = *src3++) != 0)
                              {
@@ -2733,7 +2733,7 @@ namespace usbtool
                       if (data != null)
                       {
                              IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(this.textBox_Data.Text);
-                             sbyte* src4 = (sbyte*)(void*)intPtr4;
+                             sbyte* src4 = (sbyte*)intPtr4;
                              sbyte* dst4 = data;
                              while (dst4 < data + buf_size - 1 && (*dst4++ = *src4++) != 0)
                              {
@@ -2749,14 +2749,10 @@ namespace usbtool
                /// </summary>
                public unsafe void SetFileInfo(sbyte* code, sbyte* memd, sbyte* sub1, sbyte* data)
                {
-                      string text = new string(code);
-                      this.textBox_Code.Text = text.ToString();
-                      string text2 = new string(memd);
-                      this.textBox_Memd.Text = text2.ToString();
-                      string text3 = new string(sub1);
-                      this.textBox_Sub1.Text = text3.ToString();
-                      string text4 = new string(data);
-                      this.textBox_Data.Text = text4.ToString();
+                      this.textBox_Code.Text = new string(code);
+                      this.textBox_Memd.Text = new string(memd);
+                      this.textBox_Sub1.Text = new string(sub1);
+                      this.textBox_Data.Text = new string(data);
                }
 
                public unsafe char* GetProgramVersion()
@@ -2875,7 +2871,7 @@ namespace usbtool
                       IntPtr intPtr2 = Marshal.StringToHGlobalUni(keyName);
                       IntPtr intPtr3 = Marshal.StringToHGlobalUni(val);
                       IntPtr intPtr4 = Marshal.StringToHGlobalUni(filePath);
-                      int result = usbtool.Module1.WritePrivateProfileStringW((char*)((void*)intPtr), (char*)((void*)intPtr2), (char*)((void*)intPtr3), (char*)((void*)intPtr4));
+                      int result = usbtool.Module1.WritePrivateProfileStringW((char*)intPtr, (char*)intPtr2, (char*)intPtr3, (char*)intPtr4);
                       Marshal.FreeHGlobal(intPtr);
                       Marshal.FreeHGlobal(intPtr2);
                       Marshal.FreeHGlobal(intPtr3);
@@ -3676,14 +3672,13 @@ namespace usbtool
                       HMENU__* systemMenu = usbtool.Module1.GetSystemMenu((HWND__*)handle.ToPointer(), 0);
                       usbtool.Module1.AppendMenuW(systemMenu, 0u, 0u, null);
                       IntPtr intPtr = Marshal.StringToHGlobalUni("About Direct USB(&A)...");
-                      usbtool.Module1.AppendMenuW(systemMenu, 0u, 101u, (char*)((void*)intPtr));
+                      usbtool.Module1.AppendMenuW(systemMenu, 0u, 101u, (char*)intPtr);
                       Marshal.FreeHGlobal(intPtr);
                       // When an auto-download path was given, the firmware-programming path is set
                       // and the download starts at once if the connection works.
                       if (usbtool.Module1.auto_download_flag)
                       {
-                             string text = new string(usbtool.Module1.elf_path);
-                             this.SetFirmwaveProgrammingPath(text.ToString());
+                             this.SetFirmwaveProgrammingPath(new string(usbtool.Module1.elf_path));
                              if (this.ReConnect() == 0)
                              {
                                     this.StartDownload();

@@ -15,7 +15,7 @@ namespace usbtool
                public static uint serial_increase_step = 1;
                public static bool auto_download_flag;
                public static sbyte* elf_path;
-               private static sbyte* version_msg = (sbyte*)(void*)Marshal.AllocHGlobal(1024);
+               private static sbyte* version_msg = (sbyte*)Marshal.AllocHGlobal(1024);
 
                /// <summary>
                /// A first argument is the path of an ELF file, downloaded by firmware programming
@@ -26,7 +26,7 @@ namespace usbtool
                {
                       if (args.Length > 0)
                       {
-                             usbtool.Module1.elf_path = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(args[0]);
+                             usbtool.Module1.elf_path = (sbyte*)Marshal.StringToHGlobalAnsi(args[0]);
                              usbtool.Module1.auto_download_flag = true;
                       }
                       Application.Run(new Form_main());

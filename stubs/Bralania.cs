@@ -104,7 +104,7 @@ namespace usbtool
 
                public static sbyte* BRALANIA_Get_Board_Name(uint board)
                {
-                      return board < Root().Length ? (sbyte*)(void*)Root()[board].Name : null;
+                      return board < Root().Length ? (sbyte*)Root()[board].Name : null;
                }
 
                public static int BRALANIA_Get_DRAMSet_Frequency(uint board, uint set)
@@ -146,7 +146,7 @@ namespace usbtool
                public static void BRALANIA_Display_Device_DRAM(int dev)
                {
                       BoardType type = Root()[board_type];
-                      Message("Device " + dev + ": " + new string((sbyte*)(void*)type.Name) + ", DRAM " + BRALANIA_Get_DRAMSet_Frequency(board_type, dram_set) + "MHz, Core " + BRALANIA_Get_PLLSet_Frequency(board_type, pll_set) + "MHz");
+                      Message("Device " + dev + ": " + new string((sbyte*)type.Name) + ", DRAM " + BRALANIA_Get_DRAMSet_Frequency(board_type, dram_set) + "MHz, Core " + BRALANIA_Get_PLLSet_Frequency(board_type, pll_set) + "MHz");
                       for (int i = 0; i < dram_names.Length; i++)
                       {
                              Message(dram_names[i] + ": 0x" + type.Values[i].ToString("X8"));
@@ -335,7 +335,7 @@ namespace usbtool
 
                public static sbyte* BRALANIA_Get_FWPROG_Result_String()
                {
-                      return (sbyte*)(void*)check_result;
+                      return (sbyte*)check_result;
                }
 
                /// <summary>
@@ -357,7 +357,7 @@ namespace usbtool
                       string text = uuid_text == null ? usbtool.Module1.serial_number.ToString() : BitConverter.ToString(uuid_text).Replace("-", "");
                       Marshal.FreeHGlobal(sernum_text);
                       sernum_text = Marshal.StringToHGlobalAnsi(text);
-                      return (sbyte*)(void*)sernum_text;
+                      return (sbyte*)sernum_text;
                }
 
                public static int BRALANIA_USB_BLD_First(int dev)
@@ -383,7 +383,7 @@ namespace usbtool
 
                public static sbyte* BRALANIA_Get_Version_Type()
                {
-                      return (sbyte*)(void*)version_type;
+                      return (sbyte*)version_type;
                }
 
                /// <summary>
@@ -506,7 +506,7 @@ namespace usbtool
                {
                       Marshal.FreeHGlobal(data_path);
                       data_path = Marshal.StringToHGlobalAnsi(Environment.GetEnvironmentVariable("DUSB_DATA_PATH") ?? Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
-                      return (sbyte*)(void*)data_path;
+                      return (sbyte*)data_path;
                }
 	}
 }
