@@ -3347,13 +3347,13 @@ namespace usbtool
                /// </summary>
                public unsafe int Upload()
                {
-                      int result = usbtool.Module1.BRALANIA_USB_Dev_Get_First_Index();
-                      if (result < 0)
+                      int dev = usbtool.Module1.BRALANIA_USB_Dev_Get_First_Index();
+                      if (dev < 0)
                       {
-                             return result;
+                             return dev;
                       }
-                      int num = usbtool.Module1.BRALANIA_USB_BLD_First(result);
-                      if (num == 0)
+                      int result = usbtool.Module1.BRALANIA_USB_BLD_First(dev);
+                      if (result == 0)
                       {
                              // Upload type 0 saves the partition table and 1 saves the kernel. Any
                              // other value does nothing and returns the boot-loader result.
@@ -3365,26 +3365,26 @@ namespace usbtool
                                            // The Firmware Saving path goes to the library as the
                                            // firmware file. A failure there skips the save and is
                                            // returned.
-                                           num = this.SetupFile(this.comboBox_FWSAVE, 1);
-                                           if (num == 0)
+                                           result = this.SetupFile(this.comboBox_FWSAVE, 1);
+                                           if (result == 0)
                                            {
-                                                  num = usbtool.Module1.BRALANIA_Save_Kernel(result);
+                                                  result = usbtool.Module1.BRALANIA_Save_Kernel(dev);
                                            }
                                     }
                              }
                              else
                              {
                                     *usbtool.Module1.Get_Version_Msg() = 0;
-                                    num = usbtool.Module1.BRALANIA_Save_PTB(result);
+                                    result = usbtool.Module1.BRALANIA_Save_PTB(dev);
                                     if (*usbtool.Module1.Get_Version_Msg() != 0)
                                     {
                                            string text = new string(usbtool.Module1.Get_Version_Msg());
-                                           string text2 = new string(usbtool.Module1.BRALANIA_Get_Version_Type());
-                                           MessageBox.Show((IWin32Window)null, text, text2, MessageBoxButtons.OK);
+                                           string caption = new string(usbtool.Module1.BRALANIA_Get_Version_Type());
+                                           MessageBox.Show(null, text, caption, MessageBoxButtons.OK);
                                     }
                              }
                       }
-                      return num;
+                      return result;
                }
 
                /// <summary>
