@@ -2435,26 +2435,25 @@ namespace usbtool
                /// </summary>
                public int SetBootType(int boot_type)
                {
-                      int num2;
-                      int num3;
-                      int num4 = 0;
-                      num2 = (num3 = 0);
+                      int bootLoader = 0;
+                      int firmware = 0;
+                      int kernel = 0;
                       this.m_iBootType = boot_type;
                       switch (boot_type)
                       {
                       case 0:
-                             num4 = 1;
+                             bootLoader = 1;
                              break;
                       case 1:
-                             num2 = 1;
+                             firmware = 1;
                              break;
                       case 2:
-                             num3 = 1;
+                             kernel = 1;
                              break;
                       }
-                      this.UpdateUI(0, num4);
-                      this.UpdateUI(1, num2);
-                      this.UpdateUI(2, num3);
+                      this.UpdateUI(0, bootLoader);
+                      this.UpdateUI(1, firmware);
+                      this.UpdateUI(2, kernel);
                       return 0;
                }
 
@@ -2796,20 +2795,20 @@ namespace usbtool
                /// </summary>
                public int SetUploadType(int type)
                {
-                      int num3 = 0;
-                      int num4 = 0;
+                      int firmwareSaving = 0;
+                      int partitionTable = 0;
                       this.m_iUploadType = type;
                       switch (type)
                       {
                       case 0:
-                             num4 = 1;
+                             partitionTable = 1;
                              break;
                       case 1:
-                             num3 = 1;
+                             firmwareSaving = 1;
                              break;
                       }
-                      this.UpdateUI(0, num4);
-                      this.UpdateUI(1, num3);
+                      this.UpdateUI(0, partitionTable);
+                      this.UpdateUI(1, firmwareSaving);
                       return 0;
                }
 
