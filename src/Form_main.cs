@@ -2267,14 +2267,14 @@ namespace usbtool
                /// </summary>
                public void SetComboBoxIndex(ComboBox combo)
                {
-                      int num = combo.Items.IndexOf(combo.Text);
-                      if (num >= 0)
+                      int index = combo.Items.IndexOf(combo.Text);
+                      if (index >= 0)
                       {
                              // When the text is already at index 0 nothing is moved, so no
                              // duplicate is added.
-                             if (num > 0)
+                             if (index > 0)
                              {
-                                    combo.Items.RemoveAt(num);
+                                    combo.Items.RemoveAt(index);
                                     combo.Items.Insert(0, combo.Text);
                              }
                       }
@@ -2957,31 +2957,31 @@ namespace usbtool
                       {
                              this.openFileDialog1.InitialDirectory = path;
                       }
-                      string fileName2;
+                      string chosen;
                       if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
                       {
-                             fileName2 = this.openFileDialog1.FileName;
+                             chosen = this.openFileDialog1.FileName;
                       }
                       else
                       {
-                             fileName2 = "";
+                             chosen = "";
                       }
-                      if (fileName2 == "")
+                      if (chosen == "")
                       {
                              return -1;
                       }
-                      int num = combo.Items.IndexOf(fileName2);
-                      if (num >= 0)
+                      int index = combo.Items.IndexOf(chosen);
+                      if (index >= 0)
                       {
-                             combo.Items.RemoveAt(num);
-                             combo.Items.Insert(0, fileName2);
+                             combo.Items.RemoveAt(index);
+                             combo.Items.Insert(0, chosen);
                       }
                       else
                       {
-                             combo.Items.Insert(0, fileName2);
+                             combo.Items.Insert(0, chosen);
                       }
                       combo.SelectedIndex = 0;
-                      combo.Text = fileName2;
+                      combo.Text = chosen;
                       this.InitProgramPath();
                       return 0;
                }
@@ -3004,20 +3004,20 @@ namespace usbtool
                       {
                              this.openFileDialog1.InitialDirectory = fileName;
                       }
-                      string fileName2;
+                      string chosen;
                       if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
                       {
-                             fileName2 = this.openFileDialog1.FileName;
+                             chosen = this.openFileDialog1.FileName;
                       }
                       else
                       {
-                             fileName2 = "";
+                             chosen = "";
                       }
-                      if (fileName2 == "")
+                      if (chosen == "")
                       {
                              return -1;
                       }
-                      text.Text = fileName2;
+                      text.Text = chosen;
                       return 0;
                }
 
@@ -3127,18 +3127,18 @@ namespace usbtool
                /// </summary>
                public int Connect()
                {
-                      int num = usbtool.Module1.BRALANIA_USB_Init();
-                      if (num <= 0)
+                      int count = usbtool.Module1.BRALANIA_USB_Init();
+                      if (count <= 0)
                       {
                              return -1;
                       }
                       // The LED window is shown only when more than one device is attached.
-                      if (num > 1)
+                      if (count > 1)
                       {
-                             this.m_dlgLed.SetCount(num);
+                             this.m_dlgLed.SetCount(count);
                              this.m_dlgLed.Show();
                       }
-                      int num2 = 0;
+                      int failed = 0;
                       for (int i = 0; i < 32; i++)
                       {
                              if (usbtool.Module1.BRALANIA_USB_Dev_Valid(i) != 0)
@@ -3153,11 +3153,11 @@ namespace usbtool
                                     else
                                     {
                                            this.SetDevState(i, 2);
-                                           num2 = 1;
+                                           failed = 1;
                                     }
                              }
                       }
-                      if (num2 != 0)
+                      if (failed != 0)
                       {
                              this.SetState(2);
                       }
@@ -3177,21 +3177,21 @@ namespace usbtool
                       ComboBox comboBox = (ComboBox)sender;
                       if (e.Data.GetDataPresent(DataFormats.FileDrop))
                       {
-                             string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
+                             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
                              try
                              {
-                                    int num = comboBox.Items.IndexOf(array[0]);
-                                    if (num >= 0)
+                                    int index = comboBox.Items.IndexOf(files[0]);
+                                    if (index >= 0)
                                     {
-                                           comboBox.Items.RemoveAt(num);
-                                           comboBox.Items.Insert(0, array[0]);
+                                           comboBox.Items.RemoveAt(index);
+                                           comboBox.Items.Insert(0, files[0]);
                                     }
                                     else
                                     {
-                                           comboBox.Items.Insert(0, array[0]);
+                                           comboBox.Items.Insert(0, files[0]);
                                     }
                                     comboBox.SelectedIndex = 0;
-                                    comboBox.Text = array[0];
+                                    comboBox.Text = files[0];
                              }
                              catch (Exception)
                              {
@@ -3207,11 +3207,11 @@ namespace usbtool
                {
                       if (e.Data.GetDataPresent(DataFormats.FileDrop))
                       {
-                             string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-                             if (array[0].Length > 4)
+                             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+                             if (files[0].Length > 4)
                              {
-                                    string text = array[0].Substring(array[0].Length - 4).ToLower();
-                                    if (text == ".elf" || text == ".e2b" || text == ".bin")
+                                    string extension = files[0].Substring(files[0].Length - 4).ToLower();
+                                    if (extension == ".elf" || extension == ".e2b" || extension == ".bin")
                                     {
                                            e.Effect = DragDropEffects.Copy;
                                     }
@@ -3237,20 +3237,20 @@ namespace usbtool
                /// </summary>
                public void CalculateTime()
                {
-                      int num = 1000;
+                      int tries = 1000;
                       while (this.GetState() == 1 || this.GetState() == 2)
                       {
                              Thread.Sleep(1);
-                             // num-- < 0 allows 1001 sleeps before giving up, so the wait ends
+                             // tries-- < 0 allows 1001 sleeps before giving up, so the wait ends
                              // even if the state never leaves 1 or 2.
-                             if (num-- < 0)
+                             if (tries-- < 0)
                              {
                                     break;
                              }
                       }
                       // Elapsed time is measured from here, after the startup wait, not from the
                       // button press.
-                      DateTime dateTime2 = DateTime.Now;
+                      DateTime start = DateTime.Now;
                       // If the state is already 1 (success) the timer is not shown. Otherwise it
                       // ticks once a second until the state becomes 1 or 2.
                       if (this.GetState() != 1)
@@ -3258,7 +3258,7 @@ namespace usbtool
                              while (this.GetState() != 2)
                              {
                                     DateTime now = DateTime.Now;
-                                    TimeSpan time = now.Subtract(dateTime2);
+                                    TimeSpan time = now.Subtract(start);
                                     this.ShowTime(time);
                                     Thread.Sleep(1000);
                                     if (this.GetState() == 1)
@@ -3553,10 +3553,10 @@ namespace usbtool
                       }
                       if (!(selectedPath == ""))
                       {
-                             int num = this.comboBox_DSP.Items.IndexOf(selectedPath);
-                             if (num >= 0)
+                             int index = this.comboBox_DSP.Items.IndexOf(selectedPath);
+                             if (index >= 0)
                              {
-                                    this.comboBox_DSP.Items.RemoveAt(num);
+                                    this.comboBox_DSP.Items.RemoveAt(index);
                                     this.comboBox_DSP.Items.Insert(0, selectedPath);
                              }
                              else
@@ -3806,20 +3806,20 @@ namespace usbtool
                       int dropDownWidth = senderComboBox.DropDownWidth;
                       Graphics graphics = senderComboBox.CreateGraphics();
                       Font font = senderComboBox.Font;
-                      int num;
+                      int scrollBarWidth;
                       if (senderComboBox.Items.Count > senderComboBox.MaxDropDownItems)
                       {
-                             num = SystemInformation.VerticalScrollBarWidth;
+                             scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
                       }
                       else
                       {
-                             num = 0;
+                             scrollBarWidth = 0;
                       }
                       for (int i = 0; i < senderComboBox.Items.Count; i++)
                       {
                              SizeF sizeF = graphics.MeasureString(senderComboBox.Items[i].ToString(), font);
-                             int num2 = (int)sizeF.Width + num;
-                             dropDownWidth = ((dropDownWidth >= num2) ? dropDownWidth : num2);
+                             int width = (int)sizeF.Width + scrollBarWidth;
+                             dropDownWidth = ((dropDownWidth >= width) ? dropDownWidth : width);
                       }
                       graphics.Dispose();
                       senderComboBox.DropDownWidth = dropDownWidth;
