@@ -362,20 +362,20 @@ namespace usbtool
 
                private void button_Apply_Click(object sender, EventArgs e)
                {
-                      TextBox[] array = this.GetDRAMTextBoxes();
-                      for (uint i = 0; i < array.Length; i++)
+                      TextBox[] boxes = this.GetDRAMTextBoxes();
+                      for (uint i = 0; i < boxes.Length; i++)
                       {
-                             usbtool.Module1.BRALANIA_Set_DRAM_Value((uint)this.comboBox_Board.SelectedIndex, i, this.GetEditValue(array[i]));
+                             usbtool.Module1.BRALANIA_Set_DRAM_Value((uint)this.comboBox_Board.SelectedIndex, i, this.GetEditValue(boxes[i]));
                       }
                       this.UpdateUIBoard(0);
                }
 
                private void button_File_Click(object sender, EventArgs e)
                {
-                      TextBox[] array = this.GetDRAMTextBoxes();
-                      for (uint i = 0; i < array.Length; i++)
+                      TextBox[] boxes = this.GetDRAMTextBoxes();
+                      for (uint i = 0; i < boxes.Length; i++)
                       {
-                             this.SetEditValue(array[i], usbtool.Module1.BRALANIA_Get_DRAM_Value((uint)this.comboBox_Board.SelectedIndex, i));
+                             this.SetEditValue(boxes[i], usbtool.Module1.BRALANIA_Get_DRAM_Value((uint)this.comboBox_Board.SelectedIndex, i));
                       }
                }
 
@@ -418,39 +418,39 @@ namespace usbtool
                /// </summary>
                public unsafe int UpdateRegistry(int isSave)
                {
-                      string text = new string(usbtool.Module1.BRALANIA_Get_Data_Path()) + "\\Weldetra\\DirectUSB";
-                      Directory.CreateDirectory(text);
-                      string str = text + "\\setting.ini";
+                      string folder = new string(usbtool.Module1.BRALANIA_Get_Data_Path()) + "\\Weldetra\\DirectUSB";
+                      Directory.CreateDirectory(folder);
+                      string iniPath = folder + "\\setting.ini";
                       this.UpdateRegistryCombos(isSave);
-                      this.SetUploadType(int.Parse(this.UpdateProfile(isSave, "UploadType", this.m_iUploadType.ToString(), str)));
+                      this.SetUploadType(int.Parse(this.UpdateProfile(isSave, "UploadType", this.m_iUploadType.ToString(), iniPath)));
                       this.radioButton_Firmware_Saving.Checked = (this.m_iUploadType == 1);
-                      this.SetBootType(int.Parse(this.UpdateProfile(isSave, "BootType", this.m_iBootType.ToString(), str)));
-                      this.SetCheckFW(int.Parse(this.UpdateProfile(isSave, "Verify", this.m_iPatchCheckFW.ToString(), str)));
-                      this.SetLoadHAL(int.Parse(this.UpdateProfile(isSave, "HAL", this.m_iLoadHAL.ToString(), str)));
-                      this.SetDownloadDSP(int.Parse(this.UpdateProfile(isSave, "DSP", this.m_iDownloadDSP.ToString(), str)));
-                      string item = this.UpdateProfile(isSave, "Board", this.m_strBoard ?? "", str);
-                      this.comboBox_Board.SelectedIndex = Math.Max(this.comboBox_Board.Items.IndexOf(item), 0);
-                      this.SetFQ(this.UpdateProfile(isSave, "DRAM", this.comboBox_Freq.Text, str));
-                      this.SetCR(this.UpdateProfile(isSave, "Core", this.comboBox_Core.Text, str));
-                      this.SetSA(this.UpdateProfile(isSave, "StartAddress", this.textBox_StartAddress.Text, str));
-                      this.SetEA(this.UpdateProfile(isSave, "EndAddress", this.textBox_EndAddress.Text, str));
-                      this.SetTC(this.UpdateProfile(isSave, "TestCounts", this.textBox_TestCounts.Text, str));
-                      this.SetRD(this.UpdateProfile(isSave, "Pattern", this.textBox_Random.Text, str));
-                      this.SetIC(this.UpdateProfile(isSave, "Increment", this.textBox_Increment.Text, str));
-                      this.SetRandom(int.Parse(this.UpdateProfile(isSave, "Random", this.m_iRandom.ToString(), str)));
-                      this.SetIncrement(int.Parse(this.UpdateProfile(isSave, "IncrementOn", this.m_iIncrement.ToString(), str)));
-                      this.SetTargetAddress(this.UpdateProfile(isSave, "TargetAddress", this.textBox_TargetAddress.Text, str));
-                      this.SetTargetData(this.UpdateProfile(isSave, "TargetData", this.textBox_TargetData.Text, str));
-                      this.SetPreDownload(this.UpdateProfile(isSave, "PreDownload", this.m_checkPreDownload ? "1" : "0", str) == "1");
+                      this.SetBootType(int.Parse(this.UpdateProfile(isSave, "BootType", this.m_iBootType.ToString(), iniPath)));
+                      this.SetCheckFW(int.Parse(this.UpdateProfile(isSave, "Verify", this.m_iPatchCheckFW.ToString(), iniPath)));
+                      this.SetLoadHAL(int.Parse(this.UpdateProfile(isSave, "HAL", this.m_iLoadHAL.ToString(), iniPath)));
+                      this.SetDownloadDSP(int.Parse(this.UpdateProfile(isSave, "DSP", this.m_iDownloadDSP.ToString(), iniPath)));
+                      string board = this.UpdateProfile(isSave, "Board", this.m_strBoard ?? "", iniPath);
+                      this.comboBox_Board.SelectedIndex = Math.Max(this.comboBox_Board.Items.IndexOf(board), 0);
+                      this.SetFQ(this.UpdateProfile(isSave, "DRAM", this.comboBox_Freq.Text, iniPath));
+                      this.SetCR(this.UpdateProfile(isSave, "Core", this.comboBox_Core.Text, iniPath));
+                      this.SetSA(this.UpdateProfile(isSave, "StartAddress", this.textBox_StartAddress.Text, iniPath));
+                      this.SetEA(this.UpdateProfile(isSave, "EndAddress", this.textBox_EndAddress.Text, iniPath));
+                      this.SetTC(this.UpdateProfile(isSave, "TestCounts", this.textBox_TestCounts.Text, iniPath));
+                      this.SetRD(this.UpdateProfile(isSave, "Pattern", this.textBox_Random.Text, iniPath));
+                      this.SetIC(this.UpdateProfile(isSave, "Increment", this.textBox_Increment.Text, iniPath));
+                      this.SetRandom(int.Parse(this.UpdateProfile(isSave, "Random", this.m_iRandom.ToString(), iniPath)));
+                      this.SetIncrement(int.Parse(this.UpdateProfile(isSave, "IncrementOn", this.m_iIncrement.ToString(), iniPath)));
+                      this.SetTargetAddress(this.UpdateProfile(isSave, "TargetAddress", this.textBox_TargetAddress.Text, iniPath));
+                      this.SetTargetData(this.UpdateProfile(isSave, "TargetData", this.textBox_TargetData.Text, iniPath));
+                      this.SetPreDownload(this.UpdateProfile(isSave, "PreDownload", this.m_checkPreDownload ? "1" : "0", iniPath) == "1");
                       this.GetPreDownloadData(null, null);
                       for (int i = 0; i < 8; i++)
                       {
-                             this.m_iPreData[i] = uint.Parse(this.UpdateProfile(isSave, "PreData" + (i + 1), this.m_iPreData[i].ToString(), str));
+                             this.m_iPreData[i] = uint.Parse(this.UpdateProfile(isSave, "PreData" + (i + 1), this.m_iPreData[i].ToString(), iniPath));
                       }
                       this.SetPreDownloadData(this.m_iPreData);
-                      this.m_iUseUUID = int.Parse(this.UpdateProfile(isSave, "UseUUID", this.m_iUseUUID.ToString(), str));
-                      usbtool.Module1.initial_serial_number = uint.Parse(this.UpdateProfile(isSave, "SerialInitial", usbtool.Module1.initial_serial_number.ToString(), str));
-                      usbtool.Module1.serial_increase_step = uint.Parse(this.UpdateProfile(isSave, "SerialStep", usbtool.Module1.serial_increase_step.ToString(), str));
+                      this.m_iUseUUID = int.Parse(this.UpdateProfile(isSave, "UseUUID", this.m_iUseUUID.ToString(), iniPath));
+                      usbtool.Module1.initial_serial_number = uint.Parse(this.UpdateProfile(isSave, "SerialInitial", usbtool.Module1.initial_serial_number.ToString(), iniPath));
+                      usbtool.Module1.serial_increase_step = uint.Parse(this.UpdateProfile(isSave, "SerialStep", usbtool.Module1.serial_increase_step.ToString(), iniPath));
                       if (isSave == 0)
                       {
                              usbtool.Module1.serial_number = usbtool.Module1.initial_serial_number;
@@ -458,25 +458,25 @@ namespace usbtool
                       uint addr;
                       uint size;
                       this.GetRAMInfo(&addr, &size);
-                      this.SetRAMInfo(uint.Parse(this.UpdateProfile(isSave, "RAMStart", addr.ToString(), str)), uint.Parse(this.UpdateProfile(isSave, "RAMSize", size.ToString(), str)));
+                      this.SetRAMInfo(uint.Parse(this.UpdateProfile(isSave, "RAMStart", addr.ToString(), iniPath)), uint.Parse(this.UpdateProfile(isSave, "RAMSize", size.ToString(), iniPath)));
                       sbyte* code = stackalloc sbyte[1024];
                       sbyte* memd = stackalloc sbyte[1024];
                       sbyte* sub1 = stackalloc sbyte[1024];
                       sbyte* data = stackalloc sbyte[1024];
                       this.GetFileInfo(code, memd, sub1, data, 1024u);
-                      IntPtr intPtr = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Code", new string(code), str));
-                      IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Memd", new string(memd), str));
-                      IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Sub1", new string(sub1), str));
-                      IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Data", new string(data), str));
+                      IntPtr intPtr = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Code", new string(code), iniPath));
+                      IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Memd", new string(memd), iniPath));
+                      IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Sub1", new string(sub1), iniPath));
+                      IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(this.UpdateProfile(isSave, "Data", new string(data), iniPath));
                       this.SetFileInfo((sbyte*)intPtr, (sbyte*)intPtr2, (sbyte*)intPtr3, (sbyte*)intPtr4);
                       Marshal.FreeHGlobal(intPtr);
                       Marshal.FreeHGlobal(intPtr2);
                       Marshal.FreeHGlobal(intPtr3);
                       Marshal.FreeHGlobal(intPtr4);
-                      this.SetWriteWithEthernet(int.Parse(this.UpdateProfile(isSave, "WriteEthernet", this.m_iWriteWithEthernet.ToString(), str)));
-                      this.SetWriteWithWIFI(int.Parse(this.UpdateProfile(isSave, "WriteWIFI", this.m_iWriteWithWIFI.ToString(), str)));
-                      this.SetWriteWithUSBEthernet(int.Parse(this.UpdateProfile(isSave, "WriteUSBEthernet", this.m_iWriteWithUSBEthernet.ToString(), str)));
-                      this.tabControl.SelectedIndex = this.m_iTabID = int.Parse(this.UpdateProfile(isSave, "Tab", this.m_iTabID.ToString(), str));
+                      this.SetWriteWithEthernet(int.Parse(this.UpdateProfile(isSave, "WriteEthernet", this.m_iWriteWithEthernet.ToString(), iniPath)));
+                      this.SetWriteWithWIFI(int.Parse(this.UpdateProfile(isSave, "WriteWIFI", this.m_iWriteWithWIFI.ToString(), iniPath)));
+                      this.SetWriteWithUSBEthernet(int.Parse(this.UpdateProfile(isSave, "WriteUSBEthernet", this.m_iWriteWithUSBEthernet.ToString(), iniPath)));
+                      this.tabControl.SelectedIndex = this.m_iTabID = int.Parse(this.UpdateProfile(isSave, "Tab", this.m_iTabID.ToString(), iniPath));
                       return 0;
                }
 
@@ -485,18 +485,18 @@ namespace usbtool
                /// </summary>
                private unsafe void UpdateRegistryCombos(int isSave)
                {
-                      ComboBox[] array = new ComboBox[]{ this.comboBox_BootLoader, this.comboBox_FirmwaveProgramming, this.comboBox_Kernel, this.comboBox_DSP, this.comboBox_FWSAVE };
-                      string[] array2 = new string[]{ "BootLoader", "FirmwaveProgramming", "Kernel", "DSP", "FWSAVE" };
-                      for (int i = 0; i < array.Length; i++)
+                      ComboBox[] combos = new ComboBox[]{ this.comboBox_BootLoader, this.comboBox_FirmwaveProgramming, this.comboBox_Kernel, this.comboBox_DSP, this.comboBox_FWSAVE };
+                      string[] sections = new string[]{ "BootLoader", "FirmwaveProgramming", "Kernel", "DSP", "FWSAVE" };
+                      for (int i = 0; i < combos.Length; i++)
                       {
                              // UpdateRegistryCombo appends what it loads, so a load starts from an empty list.
                              if (isSave == 0)
                              {
-                                    array[i].Items.Clear();
+                                    combos[i].Items.Clear();
                              }
-                             IntPtr intPtr = Marshal.StringToHGlobalAnsi(array2[i]);
-                             this.UpdateRegistryCombo(isSave, array[i], (sbyte*)intPtr);
-                             Marshal.FreeHGlobal(intPtr);
+                             IntPtr section = Marshal.StringToHGlobalAnsi(sections[i]);
+                             this.UpdateRegistryCombo(isSave, combos[i], (sbyte*)section);
+                             Marshal.FreeHGlobal(section);
                       }
                }
 
