@@ -122,10 +122,10 @@ namespace usbtool
                }
 
                /// <summary>
-               /// Hands the combo's path (a folder for type 3, the DSP images) to the library and
-               /// moves it to the top of the list. A missing path gives a message and -1 (the
-               /// Firmware Saving file need not exist yet); type 3 while DSP download is off has
-               /// nothing to set up.
+               /// Hands the combo's path (a folder for the DSP type, the DSP images) to the library
+               /// and moves it to the top of the list. A missing path gives a message and -1 (the
+               /// Firmware Saving file need not exist yet); the DSP type while DSP download is off
+               /// has nothing to set up.
                /// </summary>
                public unsafe int SetupFile(ComboBox combo, int file_type)
                {
@@ -138,12 +138,12 @@ namespace usbtool
                              Form_main.SetupFileDelegate method = new Form_main.SetupFileDelegate(this.SetupFile);
                              return (int)base.Invoke(method, array);
                       }
-                      if (file_type == 3 && this.m_iDownloadDSP == 0)
+                      if (file_type == (int)_boot_type_t.DSP && this.m_iDownloadDSP == 0)
                       {
                              return 0;
                       }
                       string text = combo.Text;
-                      if (combo == this.comboBox_FWSAVE ? text == "" : file_type == 3 ? !Directory.Exists(text) : !File.Exists(text))
+                      if (combo == this.comboBox_FWSAVE ? text == "" : file_type == (int)_boot_type_t.DSP ? !Directory.Exists(text) : !File.Exists(text))
                       {
                              this.AddMsgMethod("Cannot find \"" + text + "\"\r\n");
                              return -1;
