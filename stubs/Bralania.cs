@@ -263,18 +263,18 @@ namespace usbtool
                       {
                              return -1;
                       }
-                      if (type == 1)
+                      if (boot_type == _boot_type_t.FIRMWARE_PROGRAMMING)
                       {
                              Array.Resize(ref bytes, Math.Min(bytes.Length, FLASH_SIZE));
                              board.SerNum = new string(BRALANIA_Get_FWPROG_SerNum());
                              Message("Device " + dev + ": serial number " + board.SerNum);
                       }
                       board.Images[type] = bytes;
-                      if (type == 0 && (flags & 1u) != 0u)
+                      if (boot_type == _boot_type_t.BOOT_LOADER && (flags & 1u) != 0u)
                       {
                              Message("Device " + dev + ": HAL loaded");
                       }
-                      if (type == 2 && (flags & 2u) != 0u)
+                      if (boot_type == _boot_type_t.KERNEL && (flags & 2u) != 0u)
                       {
                              if (files[3] == null || !Directory.Exists(files[3]))
                              {
