@@ -2884,7 +2884,7 @@ namespace usbtool
                /// </summary>
                public unsafe int UpdateRegistryCombo(int isSave, ComboBox combo, sbyte* str_session)
                {
-                      string str = new string(usbtool.Module1.BRALANIA_Get_Data_Path()) + "\\" + "Weldetra\\DirectUSB\\setting.ini";
+                      string iniPath = new string(usbtool.Module1.BRALANIA_Get_Data_Path()) + "\\" + "Weldetra\\DirectUSB\\setting.ini";
                       if (isSave != 0)
                       {
                              int i = combo.Items.Count;
@@ -2895,31 +2895,29 @@ namespace usbtool
                                     i = 20;
                              }
                              string val = i.ToString();
-                             string str2 = new string(str_session);
-                             this.WriteProfileStringW(str2, "Count", val, str);
+                             string section = new string(str_session);
+                             this.WriteProfileStringW(section, "Count", val, iniPath);
                              for (int j = 0; j < i; j++)
                              {
                                     val = j.ToString();
-                                    str2 = new string(str_session);
-                                    this.WriteProfileStringW(str2, val, combo.Items[j].ToString(), str);
+                                    this.WriteProfileStringW(section, val, combo.Items[j].ToString(), iniPath);
                              }
                       }
                       else
                       {
-                             string str3 = new string(str_session);
+                             string section = new string(str_session);
                              // A missing Count key reads as "0", so nothing loads. A non-numeric
                              // value makes int.Parse throw.
-                             int num = int.Parse(this.GetProfileStringW(str3, "Count", "0", str));
-                             for (int k = 0; k < num; k++)
+                             int count = int.Parse(this.GetProfileStringW(section, "Count", "0", iniPath));
+                             for (int k = 0; k < count; k++)
                              {
                                     string keyName = k.ToString();
-                                    string str4 = new string(str_session);
-                                    string profileStringW = this.GetProfileStringW(str4, keyName, "", str);
+                                    string path = this.GetProfileStringW(section, keyName, "", iniPath);
                                     // Loaded entries are appended, so loading twice into the same
                                     // combo duplicates them.
-                                    combo.Items.Add(profileStringW);
+                                    combo.Items.Add(path);
                              }
-                             if (num > 0)
+                             if (count > 0)
                              {
                                     combo.SelectedIndex = 0;
                              }
