@@ -54,8 +54,12 @@ namespace usbtool
                private static uint pll_set;
                private static string[] files = new string[4];
                private static byte[] uuid_text;
+               // The texts handed out as sbyte* are kept per thread, as the boards download at
+               // once, each on its own thread.
+               [ThreadStatic]
                private static IntPtr sernum_text;
                private static IntPtr version_type = Marshal.StringToHGlobalAnsi("Partition Table");
+               [ThreadStatic]
                private static IntPtr data_path;
                private static AutoResetEvent scan_signal = new AutoResetEvent(false);
                private static void* callback_hwnd;
